@@ -1,0 +1,5 @@
+// Stand-in for the DOTween library's namespace: six scripts import DG.Tweening and call nothing from it.
+namespace DG.Tweening
+{
+	public static class DOTween { }
+}
