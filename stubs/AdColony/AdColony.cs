@@ -34,7 +34,7 @@ public static class ADCAdManager
 	public static void ShowVideoAdByZoneKey (string zoneKey, bool showPrePopup, bool showPostPopup)
 	{
 		regularCurrencyAmount++;
-		Console.WriteLine ("[AdColony] video " + zoneKey + " shown (plays nothing): regular currency now " + regularCurrencyAmount);
+		UnityEngine.Host.Log.WriteLine ("[AdColony] video " + zoneKey + " shown (plays nothing): regular currency now " + regularCurrencyAmount);
 		string zoneId = GetZoneIdByKey (zoneKey);
 		foreach (Action<bool, string> method in availabilityChangeMethods.ToArray ()) {
 			method (true, zoneId);

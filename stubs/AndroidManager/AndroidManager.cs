@@ -25,11 +25,11 @@ public class AndroidManager
 	// Billing never pays here, and nothing in the game receives a purchase result.
 	public void Buy (string product)
 	{
-		Console.WriteLine ("[Billing] Buy " + product + ": not paid, nothing granted");
+		UnityEngine.Host.Log.WriteLine ("[Billing] Buy " + product + ": not paid, nothing granted");
 	}
 
 	public void OnShare ()
 	{
-		Console.WriteLine ("[AndroidManager] OnShare");
+		UnityEngine.Host.Log.WriteLine ("[AndroidManager] OnShare");
 	}
 }

@@ -31,7 +31,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd (AdRequest request)
 		{
 			loaded = true;
-			Console.WriteLine ("[AdMob] interstitial " + adUnitId + " loaded");
+			UnityEngine.Host.Log.WriteLine ("[AdMob] interstitial " + adUnitId + " loaded");
 		}
 
 		public bool IsLoaded ()
@@ -42,11 +42,11 @@ namespace GoogleMobileAds.Api
 		public void Show ()
 		{
 			if (!loaded) {
-				Console.WriteLine ("[AdMob] interstitial " + adUnitId + " not loaded; nothing shown");
+				UnityEngine.Host.Log.WriteLine ("[AdMob] interstitial " + adUnitId + " not loaded; nothing shown");
 				return;
 			}
 			loaded = false;
-			Console.WriteLine ("[AdMob] interstitial " + adUnitId + " shown (plays nothing)");
+			UnityEngine.Host.Log.WriteLine ("[AdMob] interstitial " + adUnitId + " shown (plays nothing)");
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace GooglePlayGames
 		public void Authenticate (Action<bool> callback)
 		{
 			isAuthenticated = true;
-			Console.WriteLine ("[PlayGames] signed in");
+			UnityEngine.Host.Log.WriteLine ("[PlayGames] signed in");
 			if (callback != null) {
 				callback (true);
 			}
@@ -47,7 +47,7 @@ namespace GooglePlayGames
 		public void ReportScore (long score, string board, Action<bool> callback)
 		{
 			scores[board] = score;
-			Console.WriteLine ("[PlayGames] ReportScore " + board + " = " + score);
+			UnityEngine.Host.Log.WriteLine ("[PlayGames] ReportScore " + board + " = " + score);
 			if (callback != null) {
 				callback (true);
 			}
@@ -55,9 +55,9 @@ namespace GooglePlayGames
 
 		public void ShowLeaderboardUI ()
 		{
-			Console.WriteLine ("[PlayGames] leaderboards (" + scores.Count + "):");
+			UnityEngine.Host.Log.WriteLine ("[PlayGames] leaderboards (" + scores.Count + "):");
 			foreach (KeyValuePair<string, long> entry in scores) {
-				Console.WriteLine ("[PlayGames]   " + entry.Key + ": " + entry.Value);
+				UnityEngine.Host.Log.WriteLine ("[PlayGames]   " + entry.Key + ": " + entry.Value);
 			}
 		}
 	}

@@ -12,29 +12,29 @@ namespace IgaworksUnityAOS
 
 		public static void InitPlugin ()
 		{
-			Console.WriteLine ("[Igaworks] InitPlugin");
+			UnityEngine.Host.Log.WriteLine ("[Igaworks] InitPlugin");
 		}
 
 		public static class Common
 		{
 			public static void startApplication ()
 			{
-				Console.WriteLine ("[Igaworks] startApplication");
+				UnityEngine.Host.Log.WriteLine ("[Igaworks] startApplication");
 			}
 
 			public static void startSession ()
 			{
-				Console.WriteLine ("[Igaworks] startSession");
+				UnityEngine.Host.Log.WriteLine ("[Igaworks] startSession");
 			}
 
 			public static void endSession ()
 			{
-				Console.WriteLine ("[Igaworks] endSession");
+				UnityEngine.Host.Log.WriteLine ("[Igaworks] endSession");
 			}
 
 			public static void setUserId (string userId)
 			{
-				Console.WriteLine ("[Igaworks] setUserId " + userId);
+				UnityEngine.Host.Log.WriteLine ("[Igaworks] setUserId " + userId);
 			}
 		}
 
@@ -54,17 +54,17 @@ namespace IgaworksUnityAOS
 
 			public static void setClientRewardEventListener ()
 			{
-				Console.WriteLine ("[Adpopcorn] setClientRewardEventListener");
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] setClientRewardEventListener");
 			}
 
 			public static void setAdpopcornOfferwallEventListener ()
 			{
-				Console.WriteLine ("[Adpopcorn] setAdpopcornOfferwallEventListener");
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] setAdpopcornOfferwallEventListener");
 			}
 
 			public static void setSensorLandscapeEnable (bool enable)
 			{
-				Console.WriteLine ("[Adpopcorn] setSensorLandscapeEnable " + enable);
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] setSensorLandscapeEnable " + enable);
 			}
 
 			public static void openOfferwall ()
@@ -77,7 +77,7 @@ namespace IgaworksUnityAOS
 				reward.cv = "cv" + offersCompleted;
 				reward.rewardkey = "reward" + offersCompleted;
 				pendingRewards.Add (reward);
-				Console.WriteLine ("[Adpopcorn] openOfferwall: one offer finished, pending reward " + reward.rewardkey + " x" + reward.quantity + "; offerwall closed");
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] openOfferwall: one offer finished, pending reward " + reward.rewardkey + " x" + reward.quantity + "; offerwall closed");
 				if (OnClosedOfferwallPage != null) {
 					OnClosedOfferwallPage ();
 				}
@@ -85,7 +85,7 @@ namespace IgaworksUnityAOS
 
 			public static void getClientPendingRewardItems ()
 			{
-				Console.WriteLine ("[Adpopcorn] getClientPendingRewardItems: " + pendingRewards.Count + " pending");
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] getClientPendingRewardItems: " + pendingRewards.Count + " pending");
 				if (OnGetRewardInfo == null) {
 					return;
 				}
@@ -98,7 +98,7 @@ namespace IgaworksUnityAOS
 
 			public static void didGiveRewardItem (string cv, string rewardkey)
 			{
-				Console.WriteLine ("[Adpopcorn] didGiveRewardItem cv=" + cv + " rewardkey=" + rewardkey);
+				UnityEngine.Host.Log.WriteLine ("[Adpopcorn] didGiveRewardItem cv=" + cv + " rewardkey=" + rewardkey);
 				if (OnDidGiveRewardItemRequestResult != null) {
 					OnDidGiveRewardItemRequestResult (true, rewardkey);
 				}

@@ -18,17 +18,17 @@ namespace TnkAd
 
 		public void setUserName (string userName)
 		{
-			Console.WriteLine ("[TnkAd] setUserName " + userName);
+			UnityEngine.Host.Log.WriteLine ("[TnkAd] setUserName " + userName);
 		}
 
 		public void queryPoint (string handlerName)
 		{
-			Console.WriteLine ("[TnkAd] queryPoint handler=" + handlerName);
+			UnityEngine.Host.Log.WriteLine ("[TnkAd] queryPoint handler=" + handlerName);
 		}
 
 		public void popupAdList (string title, string handlerName)
 		{
-			Console.WriteLine ("[TnkAd] popupAdList \"" + title + "\" handler=" + handlerName);
+			UnityEngine.Host.Log.WriteLine ("[TnkAd] popupAdList \"" + title + "\" handler=" + handlerName);
 		}
 	}
 }

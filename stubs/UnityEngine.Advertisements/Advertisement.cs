@@ -23,7 +23,7 @@ namespace UnityEngine.Advertisements
 
 		public static void Initialize (string gameId, bool testMode)
 		{
-			Console.WriteLine ("[UnityAds] Initialize " + gameId + " testMode=" + testMode);
+			UnityEngine.Host.Log.WriteLine ("[UnityAds] Initialize " + gameId + " testMode=" + testMode);
 		}
 
 		public static bool IsReady (string placementId)
@@ -33,7 +33,7 @@ namespace UnityEngine.Advertisements
 
 		public static void Show (string placementId, ShowOptions options)
 		{
-			Console.WriteLine ("[UnityAds] Show " + placementId + " (plays nothing): Finished");
+			UnityEngine.Host.Log.WriteLine ("[UnityAds] Show " + placementId + " (plays nothing): Finished");
 			if (options != null && options.resultCallback != null) {
 				options.resultCallback (ShowResult.Finished);
 			}

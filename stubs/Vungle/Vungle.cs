@@ -14,7 +14,7 @@ public static class Vungle
 
 	public static void init (string androidAppId, string iosAppId, string windowsAppId)
 	{
-		Console.WriteLine ("[Vungle] init " + androidAppId);
+		UnityEngine.Host.Log.WriteLine ("[Vungle] init " + androidAppId);
 	}
 
 	public static bool isAdvertAvailable ()
@@ -24,7 +24,7 @@ public static class Vungle
 
 	public static void playAd ()
 	{
-		Console.WriteLine ("[Vungle] playAd (plays nothing): finished view");
+		UnityEngine.Host.Log.WriteLine ("[Vungle] playAd (plays nothing): finished view");
 		if (onAdStartedEvent != null) {
 			onAdStartedEvent ();
 		}
@@ -38,11 +38,11 @@ public static class Vungle
 
 	public static void onPause ()
 	{
-		Console.WriteLine ("[Vungle] onPause");
+		UnityEngine.Host.Log.WriteLine ("[Vungle] onPause");
 	}
 
 	public static void onResume ()
 	{
-		Console.WriteLine ("[Vungle] onResume");
+		UnityEngine.Host.Log.WriteLine ("[Vungle] onResume");
 	}
 }

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A player run for a test: a fresh start of the program (engine, the game's static state, a
+/// PlayerPrefs file of the test's own), driven by the player's own commands.
+/// </summary>
+public class Play : IDisposable
+{
+	public readonly StringWriter Output = new StringWriter();
+	public readonly Session Session;
+	public readonly string Prefs;
+
+	/// <summary>Starts the player at the title; prefs names an existing PlayerPrefs file to keep, or null for a new one.</summary>
+	public Play(string prefs = null)
+	{
+		Prefs = prefs ?? Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+		NewProcess();
+		PlayerPrefs.FilePath = Prefs;
+		UnityEngine.Random.InitState(1);
+		Session = new Session(Output);
+	}
+
+	/// <summary>Writes PlayerPrefs entries (type, key, value) into a new file before a start.</summary>
+	public static string PrefsFile(params string[] lines)
+	{
+		string path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+		File.WriteAllText(path, string.Join("\n", lines) + "\n");
+		return path;
+	}
+
+	/// <summary>Starts the player and goes from the title into LifeScene.</summary>
+	public static Play Life(string prefs = null)
+	{
+		Play p = new Play(prefs);
+		p.Do("send CtrLogo touch", "wait 2");
+		Assert.Equal("LifeScene", Host.CurrentScene);
+		return p;
+	}
+
+	/// <summary>Runs player commands; returns what they printed.</summary>
+	public string Do(params string[] lines)
+	{
+		int start = Output.GetStringBuilder().Length;
+		foreach (string line in lines) Assert.True(Session.Run(line), "not a command: " + line);
+		return Output.ToString().Substring(start);
+	}
+
+	public GameObject Find(string path) { return Kit.Find(path); }
+
+	public T Get<T>(string path) where T : class { return Kit.Find(path).GetComponent<T>(); }
+
+	public void Dispose()
+	{
+		Host.Reset();
+	}
+
+	/// <summary>As a new process: the engine forgets everything and every static field of the game and the stand-ins takes its first value again.</summary>
+	static void NewProcess()
+	{
+		Host.Reset();
+		foreach (Assembly a in new[] { typeof(GameVar).Assembly, typeof(AndroidManager).Assembly })
+			foreach (Type t in a.GetTypes())
+			{
+				if (t.IsGenericTypeDefinition || t.Namespace == "UnityEngine" || t.Namespace == "UnityEngine.UI") continue;
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+				if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+			}
+	}
+}
