@@ -1702,7 +1702,8 @@ public class TouchManager : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.25f);
 		string gap = string.Empty;
-		Time01 = DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.CurrentCulture);
+		// A fresh install has no end_time yet; that counts as no time away.
+		Time01 = PlayerPrefs.HasKey("end_time") ? DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.CurrentCulture) : DateTime.Now;
 		// TimeSpan.ToString gives "hh:mm:ss", or "d.hh:mm:ss" once a day has passed. words[0] is
 		// therefore the hour count, or "days.hours" when it is longer than two characters.
 		// Example: 1 day 3 h gives "1.03:00:00".
@@ -1711,7 +1712,7 @@ public class TouchManager : MonoBehaviour
 		// With network-synced device time the tiers are 1 h, 5 h, 10 h and a full day, each paying
 		// Money/350, /300, /250 and /200. Example: Money 1,000,000 away for 6 h gains 3,333.
 		// Without synced time, only a flat Money/1000 is paid after 1 h. The day-long case has no
-		// separate tier there: its "d.hh" form would reach int.Parse.
+		// separate tier there: its "d.hh" form pays the same Money/1000.
 		if (AndroidManager.Instance.NetWorkAutoTime)
 		{
 			if (words[0].Length > 2)
@@ -1748,7 +1749,7 @@ public class TouchManager : MonoBehaviour
 		}
 		else
 		{
-			if (int.Parse(words[0]) >= 1)
+			if (words[0].Length > 2 || int.Parse(words[0]) >= 1)
 			{
 				SoundManager.GetInstance.PlaySound("wear");
 				MomentMessagePopObj.SetActive(true);

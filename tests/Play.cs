@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -60,17 +63,31 @@ public class Play : IDisposable
 		Host.Reset();
 	}
 
+	static Dictionary<FieldInfo, object> pristine;
+
 	/// <summary>As a new process: the engine forgets everything and every static field of the game and the stand-ins takes its first value again.</summary>
 	static void NewProcess()
 	{
 		Host.Reset();
-		foreach (Assembly a in new[] { typeof(GameVar).Assembly, typeof(AndroidManager).Assembly })
-			foreach (Type t in a.GetTypes())
-			{
-				if (t.IsGenericTypeDefinition || t.Namespace == "UnityEngine" || t.Namespace == "UnityEngine.UI") continue;
-				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-				if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-			}
+		if (pristine == null)
+		{
+			pristine = new Dictionary<FieldInfo, object>();
+			foreach (Assembly a in new[] { typeof(GameVar).Assembly, typeof(AndroidManager).Assembly })
+				foreach (Type t in a.GetTypes())
+				{
+					if (t.IsGenericTypeDefinition || t.Namespace == "UnityEngine" || t.Namespace == "UnityEngine.UI") continue;
+					RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (!f.IsLiteral && !f.IsInitOnly) pristine[f] = Copy(f.GetValue(null));
+				}
+		}
+		foreach (KeyValuePair<FieldInfo, object> field in pristine) field.Key.SetValue(null, Copy(field.Value));
+	}
+
+	static object Copy(object value)
+	{
+		if (value is Array) return ((Array)value).Clone();
+		if (value is IList && value.GetType().IsGenericType) return Activator.CreateInstance(value.GetType(), value);
+		return value;
 	}
 }
