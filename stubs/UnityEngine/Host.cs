@@ -145,10 +145,11 @@ namespace UnityEngine
 			PlayerPrefs.Flush();
 		}
 
-		/// <summary>Runs frames of dt until the given simulated seconds have passed.</summary>
+		/// <summary>Runs whole frames of dt for the given simulated seconds (at least one frame).</summary>
 		public static void Run(float seconds, float dt = 1f / 30f)
 		{
-			for (float t = 0; t < seconds - 1e-4f && !QuitRequested; t += dt) Step(Math.Min(dt, seconds - t));
+			int frames = Math.Max(1, (int)Math.Round(seconds / dt));
+			for (int i = 0; i < frames && !QuitRequested; i++) Step(dt);
 		}
 
 		public static void Pause(bool paused)
