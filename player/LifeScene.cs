@@ -13,6 +13,10 @@ public static partial class Scenes
 	static readonly string[] Jewels = { "item_star03", "item_star02", "item_star01", "item_cup03", "item_cup02", "item_cup01",
 		"item_normal04", "item_normal03", "item_normal02", "item_normal01", "item_fruite04", "item_fruite03", "item_fruite02", "item_fruite01",
 		"item_rock04", "item_rock03", "item_rock02", "item_rock01" };
+	/// <summary>Each jewel prefab's Bumul.name: the name the factory boss asks for (CtrGrimPop.GetBomul), in the same order.</summary>
+	static readonly string[] JewelNames = { "브론드스타", "실버스타", "골드스타", "브론드우승컵", "실버우승컵", "골드우승컵",
+		"그린비치쥬얼리", "레드다이아몬드", "아스로루비", "트라이앵글캐럿", "희귀생명체 무", "희귀생명체 파프리카", "희귀생명체 포도", "희귀생명체 딸기",
+		"행운석 희망", "행운석 소망", "행운석 나눔", "행운석 사랑" };
 
 	/// <summary>Every sprite name CtrMissionScroll asks GetSprite for.</summary>
 	static readonly string[] MissionSprites = { "level_mission_m02", "level_mission_m03", "level_mission_m04", "level_mission_m05",
@@ -29,7 +33,8 @@ public static partial class Scenes
 		GameObject cam = Kit.Obj("Main Camera");
 		cam.tag = "MainCamera";
 		Camera camera = cam.AddComponent<Camera>();
-		cam.AddComponent<CtrlCamZoomMove>().aTk2dZoomCam = cam.AddComponent<tk2dCamera>();
+		// The zoom script on a child of its own, so the player's `send CamZoom ...` can reach it ("Main Camera" holds a space).
+		Kit.Obj<CtrlCamZoomMove>("CamZoom", cam).aTk2dZoomCam = cam.AddComponent<tk2dCamera>();
 
 		GameManager game = Kit.Obj<GameManager>("GameManager");
 		game.tag = "gamemanager";
@@ -137,7 +142,8 @@ public static partial class Scenes
 		give.Back = Kit.Obj("Back", give.gameObject, false);
 		touch.GivePop = give.gameObject;
 		game.GivePop = give.gameObject;
-		Kit.Obj<CtrCheckPop>("CheckPop", popups, false);
+		// Nothing in the scripts opens CheckPop, so it stands open for its SetText.
+		Kit.Obj<CtrCheckPop>("CheckPop", popups);
 		EarningManager earning = Kit.Obj<EarningManager>("EarningManager");
 		CtrGrimPop grim = GrimPop(popups, touch.Back, moment);
 		grim.aEarningManager = earning;
@@ -176,7 +182,7 @@ public static partial class Scenes
 			GameObject jewel = GameObject.Prefab(Jewels[i]);
 			jewel.AddComponent<Rigidbody2D>();
 			Bumul bumul = jewel.AddComponent<Bumul>();
-			bumul.name = Jewels[i];
+			bumul.name = JewelNames[i];
 			bumul.sort = i;
 			room.Jewarly.Add(jewel);
 		}
@@ -189,6 +195,7 @@ public static partial class Scenes
 		story.feel = Kit.Obj("feel", story.gameObject, false);
 		story.InputBox = Kit.Obj("InputBox", story.gameObject, false);
 		story.aTxtInputNickname = Kit.Obj<TextMesh>("aTxtInputNickname", story.InputBox);
+		story.aTxtInputNickname.gameObject.AddComponent<Keyboard>();
 
 		// The small parts, each where its lifecycle runs.
 		Kit.Obj<StartPos>("StartPos");
@@ -252,4 +259,10 @@ public static partial class Scenes
 				if (f != null && f.FieldType.IsInstanceOfType(value)) f.SetValue(m, value);
 			}
 	}
+}
+
+/// <summary>The device keyboard of the group name box: `send aTxtInputNickname type NAME` puts the typed name in the box (no NAME: an empty box).</summary>
+public class Keyboard : MonoBehaviour
+{
+	public void type(string s) { GetComponent<TextMesh>().text = s ?? string.Empty; }
 }

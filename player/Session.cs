@@ -134,6 +134,9 @@ public class Session
 				parts.Add("textures [" + string.Join(", ", textures) + "]");
 			}
 			else if (c is Animator && ((Animator)c).runtimeAnimatorController != null) parts.Add("controller " + ((Animator)c).runtimeAnimatorController.name);
+			else if (c is tk2dCamera) parts.Add("zoom " + ((tk2dCamera)c).ZoomFactor.ToString("F2"));
+			Color? color = c is Graphic ? ((Graphic)c).color : c is tk2dTextMesh ? ((tk2dTextMesh)c).color : (Color?)null;
+			if (color.HasValue && color.Value.a < 1) parts.Add("alpha " + color.Value.a.ToString("F2"));
 		}
 		b.Append(new string(' ', depth * 2)).Append(go.name);
 		if (parts.Count > 0) b.Append(": ").Append(string.Join(" ", parts));

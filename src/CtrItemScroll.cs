@@ -20,6 +20,9 @@ public class CtrItemScroll : MonoBehaviour {
 
 	private int NumberOfItem_Through_AdColony;
 
+	// Vungle's events are static: the handler leaves with this screen, so a shop of a reloaded scene does not pay twice.
+	private System.Action<AdFinishedEventArgs> adFinished;
+
 	private int get_quantity = 0;
 	private int temp_quantity = 0;
 	private string get_rewardkey = "";
@@ -287,12 +290,16 @@ public class CtrItemScroll : MonoBehaviour {
 		}
 	}
 	
+	void OnDestroy () {
+		Vungle.onAdFinishedEvent -= adFinished;
+	}
+
 	void initializeEventHandlers () {
 		// Started ad.
 		Vungle.onAdStartedEvent += () => {
 		};
 		// Finished ad: reward the player.
-		Vungle.onAdFinishedEvent += (AdFinishedEventArgs args) => {
+		Vungle.onAdFinishedEvent += adFinished = (AdFinishedEventArgs args) => {
 			SoundManager.GetInstance.PlaySound ("wear", false);
 			AlertSuccess ("부스터 1개 획득");
 			GameVar.ITEM ++;
