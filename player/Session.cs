@@ -74,7 +74,7 @@ public class Session
 		return false;
 	}
 
-	/// <summary>A button press: the method on that object's components, the argument converted to its parameter's type.</summary>
+	/// <summary>A button press: the method on that object's components, the argument converted to its parameter's type, in one frame after Start (as Unity's event system does); then a frame for what it started.</summary>
 	public void Send(string objectName, string method, string arg)
 	{
 		GameObject target = Kit.Find(objectName);
@@ -88,7 +88,7 @@ public class Session
 			foreach (MethodInfo mi in m.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 				if (mi.Name == method && mi.GetParameters().Length == 1 && arg != null)
 					value = Convert.ChangeType(arg, mi.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture);
-		target.SendMessage(method, value);
+		Host.Step(Frame, delegate { target.SendMessage(method, value); });
 		Host.Step(Frame);
 	}
 

@@ -117,7 +117,10 @@ namespace UnityEngine
 		}
 
 		/// <summary>Runs one frame of dt seconds: Start, Update, Invoke, coroutines, physics, LateUpdate, OnGUI, destruction, scene change.</summary>
-		public static void Step(float dt)
+		public static void Step(float dt) { Step(dt, null); }
+
+		/// <summary>Runs one frame in which the given press (a UI event) comes after Start, before Update, as Unity's event system does.</summary>
+		public static void Step(float dt, Action press)
 		{
 			Time.Advance(dt);
 			List<Behaviour> live = Live();
@@ -128,10 +131,11 @@ namespace UnityEngine
 				object result = Message(b, "Start");
 				if (result is IEnumerator) ((MonoBehaviour)b).StartCoroutine((IEnumerator)result);
 			}
+			if (press != null) press();
 			foreach (Behaviour b in live) if (b.started && b.isActiveAndEnabled && !b.destroyed) Message(b, "Update");
 			RunInvokes();
-			RunCoroutines();
-			foreach (Behaviour b in Live()) if (b is Rigidbody2D && b.gameObject.activeInHierarchy) ((Rigidbody2D)b).Simulate(Time.deltaTime);
+			RunCoroutines(live);
+			foreach (Behaviour b in live) if (b is Rigidbody2D && !b.destroyed && b.gameObject.activeInHierarchy) ((Rigidbody2D)b).Simulate(Time.deltaTime);
 			foreach (Behaviour b in live) if (b.started && b.isActiveAndEnabled && !b.destroyed) Message(b, "LateUpdate");
 			foreach (Behaviour b in live) if (b.started && b.isActiveAndEnabled && !b.destroyed) Message(b, "OnGUI");
 			RunDestroys();
@@ -172,13 +176,21 @@ namespace UnityEngine
 			return list;
 		}
 
+		/// <summary>The woken components of every active object, depth first; inactive branches are skipped.</summary>
 		static List<Behaviour> Live()
 		{
 			List<Behaviour> list = new List<Behaviour>();
-			foreach (Transform root in roots.ToArray())
-				foreach (Component c in root.ComponentsInTree())
-					if (c is Behaviour && ((Behaviour)c).awoken) list.Add((Behaviour)c);
+			foreach (Transform root in roots.ToArray()) CollectLive(root, list);
 			return list;
+		}
+
+		static void CollectLive(Transform t, List<Behaviour> list)
+		{
+			GameObject go = t.gameObject;
+			if (!go.activeSelf || go.destroyed) return;
+			foreach (Component c in go.components)
+				if (c is Behaviour && ((Behaviour)c).awoken) list.Add((Behaviour)c);
+			for (int i = 0; i < t.children.Count; i++) CollectLive(t.children[i], list);
 		}
 
 		internal static object Message(Behaviour b, string name, params object[] args)
@@ -197,7 +209,7 @@ namespace UnityEngine
 				methods = new Dictionary<string, MethodInfo>();
 				foreach (string n in lifecycle)
 				{
-					MethodInfo m = FindMethod(type, n, null);
+					MethodInfo m = n == "OnApplicationPause" || n == "OnApplicationFocus" ? FindMethod(type, n, false) : FindMethod(type, n, null);
 					if (m != null) methods[n] = m;
 				}
 				messageCache[type] = methods;
@@ -271,9 +283,9 @@ namespace UnityEngine
 			if (parent != null && parent.waitingOn == co && !parent.done) Advance(parent);
 		}
 
-		static void RunCoroutines()
+		static void RunCoroutines(List<Behaviour> live)
 		{
-			foreach (Behaviour b in Live())
+			foreach (Behaviour b in live)
 			{
 				MonoBehaviour m = b as MonoBehaviour;
 				if ((object)m == null) continue;
