@@ -91,30 +91,5 @@ public static class Kit
 	}
 
 	/// <summary>Finds an object by name or '/'-path among every object of the scene, active or not; an active one first.</summary>
-	public static GameObject Find(string path)
-	{
-		GameObject inactive = null;
-		foreach (GameObject root in Host.Roots())
-		{
-			Transform t = root.name == path ? root.transform : null;
-			if (t == null && path.StartsWith(root.name + "/")) t = root.transform.Find(path.Substring(root.name.Length + 1));
-			if (t == null) t = Deep(root.transform, path);
-			if (t == null) continue;
-			if (t.gameObject.activeInHierarchy) return t.gameObject;
-			if (inactive == null) inactive = t.gameObject;
-		}
-		return inactive;
-	}
-
-	static Transform Deep(Transform parent, string path)
-	{
-		Transform hit = parent.Find(path);
-		if (hit != null) return hit;
-		foreach (Transform child in parent)
-		{
-			hit = Deep(child, path);
-			if (hit != null) return hit;
-		}
-		return null;
-	}
+	public static GameObject Find(string path) { return Host.Find(path, true); }
 }

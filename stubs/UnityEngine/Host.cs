@@ -158,14 +158,23 @@ namespace UnityEngine
 
 		public static void Pause(bool paused)
 		{
-			foreach (Behaviour b in Live()) if (b.gameObject.activeInHierarchy) Message(b, "OnApplicationPause", paused);
+			foreach (Behaviour b in Live()) Message(b, "OnApplicationPause", paused);
 		}
 
 		internal static void Quit()
 		{
-			foreach (Behaviour b in Live()) if (b.gameObject.activeInHierarchy) Message(b, "OnApplicationQuit");
+			foreach (Behaviour b in Live()) Message(b, "OnApplicationQuit");
 			PlayerPrefs.Save();
 			QuitRequested = true;
+		}
+
+		/// <summary>The first active object of the scene with that name or '/'-path (from any object's name down); with inactiveToo, an inactive one when no active one is found.</summary>
+		public static GameObject Find(string path, bool inactiveToo)
+		{
+			List<Transform> found = new List<Transform>();
+			foreach (Transform root in roots.ToArray()) root.Matches(path, found);
+			foreach (Transform t in found) if (t.gameObject.activeInHierarchy) return t.gameObject;
+			return inactiveToo && found.Count > 0 ? found[0].gameObject : null;
 		}
 
 		/// <summary>Every root object of the scene, in order.</summary>
@@ -348,7 +357,7 @@ namespace UnityEngine
 					return;
 				}
 			}
-			List<Component> all = go.transform.ComponentsInTree(true);
+			List<Component> all = go.transform.ComponentsInTree();
 			if (go.activeInHierarchy) foreach (Component c in all) if (c is Behaviour && c.gameObject.activeInHierarchy) ((Behaviour)c).Deactivated();
 			foreach (Component c in all) if (c is Behaviour && ((Behaviour)c).awoken) Message((Behaviour)c, "OnDestroy");
 			foreach (Component c in all)

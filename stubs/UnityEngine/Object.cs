@@ -13,8 +13,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		bool IsAlive() { return !destroyed; }
-
 		public static bool operator ==(Object a, Object b)
 		{
 			bool aNull = (object)a == null || a.destroyed;
@@ -25,7 +23,7 @@ namespace UnityEngine
 
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-		public static implicit operator bool(Object o) { return (object)o != null && o.IsAlive(); }
+		public static implicit operator bool(Object o) { return (object)o != null && !o.destroyed; }
 
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : (o == null && destroyed); }
 
@@ -195,17 +193,7 @@ namespace UnityEngine
 			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public static GameObject Find(string name)
-		{
-			foreach (Transform root in Host.roots.ToArray())
-			{
-				if (root.gameObject.destroyed) continue;
-				Transform found = root.name == name ? root : root.Find(name, true);
-				if ((object)found == null && name.Contains("/") && name.StartsWith(root.name + "/")) found = root.Find(name.Substring(root.name.Length + 1));
-				if ((object)found != null && found.gameObject.activeInHierarchy) return found.gameObject;
-			}
-			return null;
-		}
+		public static GameObject Find(string name) { return Host.Find(name, false); }
 
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
@@ -355,8 +343,8 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-		internal readonly List<Host.Invocation> invocations = new List<Host.Invocation>();
+		internal List<Coroutine> coroutines = new List<Coroutine>();
+		internal List<Host.Invocation> invocations = new List<Host.Invocation>();
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -422,8 +410,8 @@ namespace UnityEngine
 		internal override Component CloneFor(GameObject owner)
 		{
 			MonoBehaviour copy = (MonoBehaviour)base.CloneFor(owner);
-			typeof(MonoBehaviour).GetField("coroutines", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(copy, new List<Coroutine>());
-			typeof(MonoBehaviour).GetField("invocations", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(copy, new List<Host.Invocation>());
+			copy.coroutines = new List<Coroutine>();
+			copy.invocations = new List<Host.Invocation>();
 			return copy;
 		}
 	}

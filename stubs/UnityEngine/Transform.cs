@@ -60,15 +60,17 @@ namespace UnityEngine
 
 		public Transform FindChild(string path) { return Find(path); }
 
-		internal Transform Find(string name, bool deep)
+		/// <summary>Adds, depth first, this object when it has that name, or what the rest of a '/'-path starting with its name leads to, then the same below it.</summary>
+		internal void Matches(string path, List<Transform> found)
 		{
-			foreach (Transform child in children)
+			if (destroyed) return;
+			if (name == path) found.Add(this);
+			else if (path.StartsWith(name + "/"))
 			{
-				if (child.name == name && !child.destroyed) return child;
-				Transform found = child.Find(name, true);
-				if ((object)found != null) return found;
+				Transform hit = Find(path.Substring(name.Length + 1));
+				if ((object)hit != null) found.Add(hit);
 			}
-			return null;
+			foreach (Transform child in children) child.Matches(path, found);
 		}
 
 		public bool IsChildOf(Transform other)
@@ -80,7 +82,7 @@ namespace UnityEngine
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		/// <summary>Every component of this object and its descendants, depth first.</summary>
-		internal List<Component> ComponentsInTree(bool unused = false)
+		internal List<Component> ComponentsInTree()
 		{
 			List<Component> list = new List<Component>();
 			Collect(list);
