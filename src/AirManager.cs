@@ -112,7 +112,7 @@ public class AirManager : MonoBehaviour {
 	private void GetRank()
 	{
 		// Length checks come first so the Substring calls below cannot go out of range. If any
-		// name is too short, the outfit does not match either and the rank is 2 to 9.
+		// name is too short, AIR_RANK keeps its previous value.
 		if(GameVar.GIRL_FRONT_LAST_WEAR_HAIR_NAME.Length >= 8
 			&& GameVar.GIRL_FRONT_LAST_WEAR_TOP_NAME.Length >= 11
 			&& GameVar.GIRL_FRONT_LAST_WEAR_BOTTOM_NAME.Length >= 18
@@ -276,10 +276,6 @@ public class AirManager : MonoBehaviour {
 			{
 				GameVar.AIR_RANK = Random.Range(2,10);
 			}	
-		}
-		else
-		{
-			GameVar.AIR_RANK = Random.Range(2,10);
 		}
 		
 		// VICTORY is only ever set here, never cleared, so it stays true after a later lower rank.

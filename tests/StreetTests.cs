@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -125,23 +126,58 @@ public class StreetTests
 		}
 	}
 
-	[Fact]
-	public void BroadcastRunsToARankAndAListWithTheGroupInIt()
+	/// <summary>Five members whose last outfit GetRank accepts, the last member's socks given.</summary>
+	static string[] Dressed(string lastSocks)
 	{
-		using (Play p = Street("string\tMoney\t6000000000000", "int\tBANGSONGKUK_IN\t1"))
+		List<string> prefs = new List<string> { "string\tMoney\t6000000000000", "int\tBANGSONGKUK_IN\t1" };
+		foreach (string girl in new[] { "FRONT", "LEFT01", "RIGHT01", "LEFT02", "RIGHT02" })
 		{
-			p.Do("send StreetManager bangsong", "send GrimPop yes", "wait 2");
-			Assert.Equal("AirScene", Host.CurrentScene);
-			p.Do("wait 1.9");
-			Assert.Equal("On Air 3", p.Get<Text>("Count").text);
-			p.Do("wait 15");
-			Assert.True(p.Find("X").activeInHierarchy);
+			prefs.Add("string\tGIRL_" + girl + "_LAST_WEAR_HAIR_NAME\t1 hair_2");
+			prefs.Add("string\tGIRL_" + girl + "_LAST_WEAR_TOP_NAME\t5 clothes_7");
+			prefs.Add("string\tGIRL_" + girl + "_LAST_WEAR_BOTTOM_NAME\t6_clothes_bottom_3");
+			prefs.Add("string\tGIRL_" + girl + "_LAST_WEAR_SOCKS_NAME\t" + (girl == "RIGHT02" ? lastSocks : "9-leg_1"));
+		}
+		return prefs.ToArray();
+	}
+
+	/// <summary>Goes on air from the street and waits for the result.</summary>
+	static Play Broadcast(params string[] prefs)
+	{
+		Play p = Street(prefs);
+		p.Do("send StreetManager bangsong", "send GrimPop yes", "wait 2");
+		Assert.Equal("AirScene", Host.CurrentScene);
+		p.Do("wait 1.9");
+		Assert.Equal("On Air 3", p.Get<Text>("Count").text);
+		p.Do("wait 15");
+		Assert.True(p.Find("X").activeInHierarchy);
+		return p;
+	}
+
+	/// <summary>The outfit all five wear decides: a match is first and a victory, one item off is 2 to 9, nothing worn keeps the rank (100 on a new save).</summary>
+	[Fact]
+	public void BroadcastRanksTheGroupByTheOutfitTheMembersWear()
+	{
+		using (Play p = Broadcast(Dressed("9-leg_1")))
+		{
+			Assert.Equal("결과: 1등", p.Get<Text>("rank_text").text);
+			Assert.Equal("1위 " + GameVar.GROUP_NAME, p.Get<Text>("team_txt0").text);
+			Assert.True(GameVar.VICTORY);
+			p.Do("send AirManager x", "wait 2");
+			Assert.Equal("LifeScene", Host.CurrentScene);
+			Assert.Empty(Host.Errors);
+		}
+		using (Play p = Broadcast(Dressed("9-leg_3")))
+		{
 			int rank = GameVar.AIR_RANK;
 			Assert.InRange(rank, 2, 9);
 			Assert.Equal("결과: " + rank + "등", p.Get<Text>("rank_text").text);
 			Assert.Equal(rank + "위 " + GameVar.GROUP_NAME, p.Get<Text>("team_txt" + (rank - 1)).text);
-			p.Do("send AirManager x", "wait 2");
-			Assert.Equal("LifeScene", Host.CurrentScene);
+			Assert.False(GameVar.VICTORY);
+		}
+		using (Play p = Broadcast("string\tMoney\t6000000000000", "int\tBANGSONGKUK_IN\t1"))
+		{
+			Assert.Equal("결과: 100등", p.Get<Text>("rank_text").text);
+			for (int i = 0; i < 10; i++) Assert.DoesNotContain(GameVar.GROUP_NAME, p.Get<Text>("team_txt" + i).text);
 			Assert.Empty(Host.Errors);
 		}
 	}
