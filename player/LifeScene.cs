@@ -10,7 +10,7 @@ public static partial class Scenes
 	static readonly string[] Parts = { "top", "hair", "bottom", "socks", "shoes", "face", "bikini" };
 
 	/// <summary>The jewels in CtrBomulScroll's order: the index is each one's sort into GameVar.price01.</summary>
-	static readonly string[] Jewels = { "item_star03", "item_star02", "item_star01", "item_cup03", "item_cup02", "item_cup01",
+	public static readonly string[] Jewels = { "item_star03", "item_star02", "item_star01", "item_cup03", "item_cup02", "item_cup01",
 		"item_normal04", "item_normal03", "item_normal02", "item_normal01", "item_fruite04", "item_fruite03", "item_fruite02", "item_fruite01",
 		"item_rock04", "item_rock03", "item_rock02", "item_rock01" };
 	/// <summary>Each jewel prefab's Bumul.name: the name the factory boss asks for (CtrGrimPop.GetBomul), in the same order.</summary>

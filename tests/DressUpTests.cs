@@ -23,18 +23,6 @@ public class DressUpTests
 		return p;
 	}
 
-	static string Alert(Play p) { return p.Find("MomentMessagePop").activeSelf ? p.Get<Text>("MomentMessagePop/txt").text : "(closed)"; }
-
-	/// <summary>The textures on a piece of a member's clothing, or "off" when it is hidden.</summary>
-	static string Worn(Play p, string girl, string part)
-	{
-		GameObject go = p.Find("Rana_" + girl).transform.FindChild(part).gameObject;
-		if (!go.activeSelf) return "off";
-		string s = "";
-		foreach (Material m in go.GetComponent<Renderer>().materials) s += (s == "" ? "" : ",") + m.mainTexture.name;
-		return s;
-	}
-
 	/// <summary>An item row of a shop: its buy label, and "+try" while its try-on button shows.</summary>
 	static string Row(Play p, string item)
 	{
@@ -99,13 +87,13 @@ public class DressUpTests
 		{
 			Buy(p, "HairRect", "top04_btn", 2);
 			Assert.Equal(5000000000000 - 20000000, GameVar.Money);
-			Assert.Equal("1 hair_4_2,Non", Worn(p, "front", "hair"));
+			Assert.Equal("1 hair_4_2,Non", p.Worn("front", "hair"));
 			Assert.Equal("내것", Row(p, "HairRect/top04_item1"));
 			Assert.Equal(1, GameVar.GIRL_FRONT_HAIR_ITEM[3, 1]);
 			Assert.Equal("1 hair_4_2", GameVar.GIRL_FRONT_LAST_WEAR_HAIR_NAME);
 
 			Buy(p, "HairRect", "top11_btn", 10);
-			Assert.Equal("1 hair_11_10,14 HairBack_11_10", Worn(p, "front", "hair"));
+			Assert.Equal("1 hair_11_10,14 HairBack_11_10", p.Worn("front", "hair"));
 			Assert.Equal("14 HairBack_11_10", GameVar.GIRL_FRONT_LAST_WEAR_HAIR_ARM_NAME);
 			Assert.Equal(1, GameVar.GIRL_FRONT_HAIR_ITEM[10, 9]);
 			Assert.Empty(Host.Errors);
@@ -118,12 +106,12 @@ public class DressUpTests
 		using (Play p = Dress("left01", "int\tGIRL_LEFT01_BIKINI_ITEM_0_0\t1"))
 		{
 			p.Do("send TouchManager custom_ui 6", "send BikiniRect top01_btn 1", "send TouchManager custom_ui 2");
-			Assert.Equal("off", Worn(p, "left01", "top"));
+			Assert.Equal("off", p.Worn("left01", "top"));
 			Buy(p, "TopRect", "top03_btn", 4);
 			Assert.Equal(5000000000000 - 1000000000, GameVar.Money);
-			Assert.Equal("5 clothes_3_4,12 clothesArm_3_4", Worn(p, "left01", "top"));
-			Assert.Equal("off", Worn(p, "left01", "bikini"));
-			Assert.Equal("Non", Worn(p, "left01", "bottom"));
+			Assert.Equal("5 clothes_3_4,12 clothesArm_3_4", p.Worn("left01", "top"));
+			Assert.Equal("off", p.Worn("left01", "bikini"));
+			Assert.Equal("Non", p.Worn("left01", "bottom"));
 			Assert.Equal("내것", Row(p, "TopRect/top03_item3"));
 			Assert.Equal(1, GameVar.GIRL_LEFT01_TOP_ITEM[2, 3]);
 			Assert.Equal("12 clothesArm_3_4", GameVar.GIRL_LEFT01_LAST_WEAR_TOP_ARM_NAME);
@@ -140,9 +128,9 @@ public class DressUpTests
 			p.Do("send TouchManager custom_ui 6", "send BikiniRect top03_btn 1", "send TouchManager custom_ui 3");
 			Buy(p, "BottomRect", "top02_btn", 1);
 			Assert.Equal(5000000000000 - 30000000, GameVar.Money);
-			Assert.Equal("6_clothes_bottom_2_1", Worn(p, "front", "bottom"));
-			Assert.Equal("Non,Non", Worn(p, "front", "top"));
-			Assert.Equal("off", Worn(p, "front", "bikini"));
+			Assert.Equal("6_clothes_bottom_2_1", p.Worn("front", "bottom"));
+			Assert.Equal("Non,Non", p.Worn("front", "top"));
+			Assert.Equal("off", p.Worn("front", "bikini"));
 			Assert.Equal("내것", Row(p, "BottomRect/top02_item0"));
 			Assert.Equal(1, GameVar.GIRL_FRONT_BOTTOM_ITEM[1, 0]);
 			Assert.Equal("6_clothes_bottom_2_1", GameVar.GIRL_FRONT_LAST_WEAR_BOTTOM_NAME);
@@ -157,10 +145,10 @@ public class DressUpTests
 		using (Play p = Dress("left01"))
 		{
 			p.Do("send TouchManager custom_ui 4");
-			Assert.Equal("off", Worn(p, "left01", "socks"));
+			Assert.Equal("off", p.Worn("left01", "socks"));
 			Buy(p, "SocksRect", "top04_btn", 3);
 			Assert.Equal(5000000000000 - 10000000, GameVar.Money);
-			Assert.Equal("9-leg_4_3", Worn(p, "left01", "socks"));
+			Assert.Equal("9-leg_4_3", p.Worn("left01", "socks"));
 			Assert.Equal("내것", Row(p, "SocksRect/top04_item2"));
 			Assert.Equal(1, GameVar.GIRL_LEFT01_SOCKS_ITEM[3, 2]);
 			Assert.Equal("9-leg_4_3", GameVar.GIRL_LEFT01_LAST_WEAR_SOCKS_NAME);
@@ -176,7 +164,7 @@ public class DressUpTests
 			p.Do("send TouchManager custom_ui 5");
 			Buy(p, "ShoesRect", "top11_btn", 7);
 			Assert.Equal(5000000000000 - 5000000000, GameVar.Money);
-			Assert.Equal("8 shoes_11_7", Worn(p, "front", "shoes"));
+			Assert.Equal("8 shoes_11_7", p.Worn("front", "shoes"));
 			Assert.Equal("내것", Row(p, "ShoesRect/top11_item6"));
 			Assert.Equal("50억", p.Get<Text>("ShoesRect/top11_item6/price_txt").text);
 			Assert.Equal(1, GameVar.GIRL_FRONT_SHOES_ITEM[10, 6]);
@@ -193,9 +181,9 @@ public class DressUpTests
 			p.Do("send TouchManager custom_ui 6");
 			Buy(p, "BikiniRect", "top01_btn", 5);
 			Assert.Equal(5000000000000 - 300000000000, GameVar.Money);
-			Assert.Equal("7 underwear 1_5", Worn(p, "left01", "bikini"));
-			Assert.Equal("off", Worn(p, "left01", "top"));
-			Assert.Equal("off", Worn(p, "left01", "bottom"));
+			Assert.Equal("7 underwear 1_5", p.Worn("left01", "bikini"));
+			Assert.Equal("off", p.Worn("left01", "top"));
+			Assert.Equal("off", p.Worn("left01", "bottom"));
 			Assert.Equal("내것", Row(p, "BikiniRect/top01_item4"));
 			Assert.Equal(1, GameVar.GIRL_LEFT01_BIKINI_ITEM[0, 4]);
 			Assert.Equal("7 underwear 1_5", GameVar.GIRL_LEFT01_LAST_WEAR_BIKINI_NAME);
@@ -213,7 +201,7 @@ public class DressUpTests
 			Assert.Equal("500억", p.Get<Text>("FaceRect/top01_item11/price_txt").text);
 			Buy(p, "FaceRect", "top01_btn", 2);
 			Assert.Equal(5000000000000 - 1000000000, GameVar.Money);
-			Assert.Equal("4 face_2", Worn(p, "front", "face"));
+			Assert.Equal("4 face_2", p.Worn("front", "face"));
 			Assert.Equal("내것", Row(p, "FaceRect/top01_item1"));
 			Assert.Equal(1, GameVar.GIRL_FRONT_FACE_ITEM[1]);
 			Assert.Equal("4 face_2", GameVar.GIRL_FRONT_LAST_WEAR_FACE_NAME);
@@ -229,11 +217,11 @@ public class DressUpTests
 		{
 			p.Do("send TouchManager custom_ui 7");
 			Buy(p, "FaceRect", "top01_btn", 1);
-			Assert.Equal("돈이 없는데?? 너에겐 사치야..", Alert(p));
+			Assert.Equal("돈이 없는데?? 너에겐 사치야..", p.Alert());
 			Assert.Equal(9999999, GameVar.Money);
 			Assert.Equal("구매+try", Row(p, "FaceRect/top01_item0"));
 			Assert.Equal(0, GameVar.GIRL_FRONT_FACE_ITEM[0]);
-			Assert.Equal("Non", Worn(p, "front", "face"));
+			Assert.Equal("Non", p.Worn("front", "face"));
 
 			GameVar.Money = 10000000;
 			p.Do("wait 2.5", "send FaceRect top01_btn 1", "send SelectPop no");
@@ -258,7 +246,7 @@ public class DressUpTests
 			Assert.Equal("구매+try", Row(p, "TopRect/top03_item2"));
 			p.Do("send TopRect top03_btn 4");
 			Assert.False(p.Find("SelectPop").activeSelf);
-			Assert.Equal("5 clothes_3_4,12 clothesArm_3_4", Worn(p, "front", "top"));
+			Assert.Equal("5 clothes_3_4,12 clothesArm_3_4", p.Worn("front", "top"));
 			Assert.Equal("5 clothes_3_4", GameVar.GIRL_FRONT_LAST_WEAR_TOP_NAME);
 			Assert.Equal(0, GameVar.Money);
 
@@ -270,7 +258,7 @@ public class DressUpTests
 			p.Do("send SelectPop no", "send TouchManager custom_ui 5");
 			Assert.Equal("내것", Row(p, "ShoesRect/top01_item0"));
 			p.Do("send ShoesRect top01_btn 1");
-			Assert.Equal("8 shoes_1_1", Worn(p, "left01", "shoes"));
+			Assert.Equal("8 shoes_1_1", p.Worn("left01", "shoes"));
 			Assert.Equal(0, GameVar.Money);
 			Assert.Empty(Host.Errors);
 		}
@@ -283,33 +271,33 @@ public class DressUpTests
 		using (Play p = Dress("front"))
 		{
 			p.Do("send HairRect pre_top02_btn 3");
-			Assert.Equal("1 hair_2_3,14 HairBack_2_3", Worn(p, "front", "hair"));
+			Assert.Equal("1 hair_2_3,14 HairBack_2_3", p.Worn("front", "hair"));
 			p.Do("send HairRect top02_btn 3");
-			Assert.Equal("입어보는 중입니다.", Alert(p));
+			Assert.Equal("입어보는 중입니다.", p.Alert());
 			Assert.False(p.Find("SelectPop").activeSelf);
 			p.Do("send TouchManager custom_ui 3");
-			Assert.Equal("입어보기 중입니다.", Alert(p));
+			Assert.Equal("입어보기 중입니다.", p.Alert());
 			Assert.True(p.Find("HairRect").activeSelf);
 			p.Do("send TouchManager x_custom");
 			Assert.True(p.Find("CustimUI").activeSelf);
 			p.Do("wait 3");
 			Assert.False(GameVar.ING_PRE);
-			Assert.Equal("Non,Non", Worn(p, "front", "hair"));
+			Assert.Equal("Non,Non", p.Worn("front", "hair"));
 			Assert.Equal("구매+try", Row(p, "HairRect/top02_item2"));
 			Assert.Equal("", GameVar.GIRL_FRONT_LAST_WEAR_HAIR_NAME);
 
 			p.Do("send TouchManager custom_ui 4", "send SocksRect pre_top03_btn 3");
-			Assert.Equal("9-leg_3_3", Worn(p, "front", "socks"));
+			Assert.Equal("9-leg_3_3", p.Worn("front", "socks"));
 			p.Do("wait 3.1");
-			Assert.Equal("off", Worn(p, "front", "socks"));
+			Assert.Equal("off", p.Worn("front", "socks"));
 
 			p.Do("send TouchManager custom_ui 6", "send BikiniRect pre_top02_btn 1");
-			Assert.Equal("7 underwear 2_1", Worn(p, "front", "bikini"));
-			Assert.Equal("off", Worn(p, "front", "top"));
+			Assert.Equal("7 underwear 2_1", p.Worn("front", "bikini"));
+			Assert.Equal("off", p.Worn("front", "top"));
 			p.Do("wait 3.1");
-			Assert.Equal("off", Worn(p, "front", "bikini"));
-			Assert.Equal("Non,Non", Worn(p, "front", "top"));
-			Assert.Equal("Non", Worn(p, "front", "bottom"));
+			Assert.Equal("off", p.Worn("front", "bikini"));
+			Assert.Equal("Non,Non", p.Worn("front", "top"));
+			Assert.Equal("Non", p.Worn("front", "bottom"));
 			Assert.Equal(5000000000000, GameVar.Money);
 			Assert.Empty(Host.Errors);
 		}
@@ -326,7 +314,7 @@ public class DressUpTests
 			Assert.Equal(5000000000000 - 30000000, GameVar.Money);
 			Assert.Equal(1, GameVar.GIRL_FRONT_SHOES_ITEM[3, 1]);
 			Assert.Equal(0, GameVar.GIRL_FRONT_HAIR_ITEM[3, 1]);
-			Assert.Equal("Non,Non", Worn(p, "front", "hair"));
+			Assert.Equal("Non,Non", p.Worn("front", "hair"));
 			Assert.Empty(Host.Errors);
 		}
 	}
@@ -352,7 +340,7 @@ public class DressUpTests
 				p.Do("wait 2.5");
 				if (rects[k] != "") p.Do("send TouchManager custom_ui " + rects[k]);
 				p.Do("send " + presses[k]);
-				Assert.Equal("무단결근 중입니다.", Alert(p));
+				Assert.Equal("무단결근 중입니다.", p.Alert());
 				Assert.False(p.Find("SelectPop").activeSelf);
 				Assert.False(GameVar.ING_PRE);
 			}

@@ -15,14 +15,12 @@ public class EarningTests
 		return p;
 	}
 
-	static string Alert(Play p) { return p.Find("MomentMessagePop").activeSelf ? p.Get<Text>("MomentMessagePop/txt").text : ""; }
-
 	static int Coins(string name) { return Host.Roots().Count(g => g.name == name + "(Clone)"); }
 
 	[Fact]
 	public void EarningPageTapsEarnSpawnCoinsAndShowARisingAmount()
 	{
-		using (Play p = Earning("string\tMoney\t1000", "int\tPVC01_LEVEL\t3"))
+		using (Play p = Earning("string\tMoney\t1000", "int\tPVC01_LEVEL\t3", "int\tGIRL_NUMBER\t1", "int\tGIRL_FRONT\t1"))
 		{
 			Assert.True(p.Find("EarningBG").activeSelf && p.Find("earning_btn_group").activeSelf);
 			Assert.False(p.Find("main_ui_group").activeSelf);
@@ -37,10 +35,14 @@ public class EarningTests
 			Assert.True(earned.transform.position.y > y + 100);
 			p.Do("wait 1.2");
 			Assert.Equal(0, Coins("Coin"));
+			// On the page a touch on a member is one more earning tap, not her dress-up.
+			p.Do("touch Rana_front");
+			Assert.Equal(1000 + 3 * 210, GameVar.Money);
+			Assert.False(p.Find("CustimUI").activeSelf);
 			p.Do("send TouchManager earning_out", "touch EarningBG");
 			Assert.False(p.Find("EarningBG").activeSelf || p.Find("EarnText").activeSelf);
 			Assert.True(p.Find("main_ui_group").activeSelf);
-			Assert.Equal(1420, GameVar.Money);
+			Assert.Equal(1630, GameVar.Money);
 			Assert.Empty(Host.Errors);
 		}
 	}
@@ -101,7 +103,7 @@ public class EarningTests
 			Assert.Equal("7", p.Get<TextMesh>("CounterText").text);
 			Assert.Equal(1, GameVar.GOLD_ITEM);
 			p.Do("send TouchManager earning_out");
-			Assert.Equal("부스터 사용중에는 나갈수 없습니다.", Alert(p));
+			Assert.Equal("부스터 사용중에는 나갈수 없습니다.", p.Alert());
 			Assert.True(p.Find("EarningBG").activeSelf);
 			p.Do("wait 7.1");
 			Assert.False(GameVar.BOOSTER_TIME || p.Find("StarGroup").activeSelf || p.Find("CounterText").activeSelf);
@@ -113,7 +115,7 @@ public class EarningTests
 			Assert.Equal("x100", p.Get<tk2dTextMesh>("StarGroup/besu").text);
 			Assert.Equal("X0", p.Get<TextMesh>("EarningManager/gold_booster").text);
 			p.Do("wait 10.1", "send TouchManager booster");
-			Assert.Equal("부스터가 없습니다.", Alert(p));
+			Assert.Equal("부스터가 없습니다.", p.Alert());
 			Assert.False(GameVar.BOOSTER_TIME || GameVar.GOLD_BOOSTER_TIME);
 			Assert.Equal("X 0", p.Get<TextMesh>("ItemNumTextG").text);
 			p.Do("send TouchManager earning_out");
@@ -141,7 +143,7 @@ public class EarningTests
 			Assert.Equal("자동터치속도\n1터치/3.95초", p.Get<Text>("pvc00_capa_txt").text);
 			Assert.Equal(60000 - 3000 - 6000 - 50000, GameVar.Money);
 			p.Do("send UpgradeScroll upgrade01");
-			Assert.Equal("잔고 바닥!!", Alert(p));
+			Assert.Equal("잔고 바닥!!", p.Alert());
 			Assert.Equal(3, GameVar.PVC01_LEVEL);
 			Assert.Equal(1000, GameVar.Money);
 			p.Do("send TouchManager x_upgrade");
@@ -163,7 +165,7 @@ public class EarningTests
 			long money = GameVar.Money;
 			p.Do("send UpgradeScroll upgrade03", "send UpgradeScroll upgrade04", "send UpgradeScroll upgrade05");
 			Assert.Equal(money, GameVar.Money);
-			Assert.Equal("", Alert(p));
+			Assert.Null(p.Alert());
 			Assert.True(p.Find("lock03").activeSelf && p.Find("lock05").activeSelf);
 			Assert.False(p.Find("pvc03_upgrade_txt").activeSelf);
 			Assert.Equal(1, GameVar.PVC03_LEVEL);
@@ -172,7 +174,7 @@ public class EarningTests
 			p.Do("send TouchManager x_upgrade", "send TouchManager upgrade");
 			Assert.Equal("690,000,000원", Price(p, 0));
 			p.Do("send UpgradeScroll upgrade00", "send UpgradeScroll upgrade00");
-			Assert.Equal("자동터치 업그레이드 한계입니다.", Alert(p));
+			Assert.Equal("자동터치 업그레이드 한계입니다.", p.Alert());
 			Assert.Equal(70, GameVar.AUTO_LEVEL);
 			Assert.Equal(money - 690000000, GameVar.Money);
 		}
@@ -213,14 +215,12 @@ public class EarningTests
 			int[] wanted = { 50, 70, 100, 100 };
 			for (int line = 2; line <= 5; line++)
 			{
-				p.Do("send EarningManager pvc0" + line, "send GrimPop yes");
-				Assert.Equal(level[line - 2] + "이상되어야 진출 가능합니다.", Alert(p));
 				typeof(GameVar).GetField("PVC0" + (line - 1) + "_LEVEL").SetValue(null, wanted[line - 2] - 1);
-				p.Do("wait 2.5", "send GrimPop yes");
-				Assert.Equal(level[line - 2] + "이상되어야 진출 가능합니다.", Alert(p));
+				p.Do("send EarningManager pvc0" + line, "send GrimPop yes");
+				Assert.Equal(level[line - 2] + "이상되어야 진출 가능합니다.", p.Alert());
 				typeof(GameVar).GetField("PVC0" + (line - 1) + "_LEVEL").SetValue(null, wanted[line - 2]);
 				p.Do("wait 2.5", "send GrimPop yes");
-				Assert.Equal("ㅉㅉㅉ. 돈은 모으고 사업해라.", Alert(p));
+				Assert.Equal("ㅉㅉㅉ. 돈은 모으고 사업해라.", p.Alert());
 				Assert.False((bool)typeof(GameVar).GetField("TONGRO_0" + line).GetValue(null));
 				p.Do("send GrimPop no", "wait 2.5");
 			}

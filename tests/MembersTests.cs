@@ -6,19 +6,7 @@ using Xunit;
 /// <summary>Jobs 21–24: the last outfit restored at start, allowance requests, the phone call-back, smile and dance.</summary>
 public class MembersTests
 {
-	static string Alert(Play p) { return p.Get<Text>("MomentMessagePop/txt").text; }
-
 	static string Give(Play p) { return p.Get<Text>("GivePop/txt").text; }
-
-	/// <summary>The textures on a piece of clothing, or "off" when it is hidden.</summary>
-	static string Worn(Play p, string girl, string part)
-	{
-		GameObject go = p.Find(girl).transform.FindChild(part).gameObject;
-		if (!go.activeSelf) return "off";
-		string s = "";
-		foreach (Material m in go.GetComponent<Renderer>().materials) s += (s == "" ? "" : ",") + m.mainTexture.name;
-		return s;
-	}
 
 	/// <summary>Lets time pass, fast-forwarded (one second a frame), until GiveStart opens GivePop (a roll every 60 s).</summary>
 	static string Request(Play p)
@@ -42,12 +30,12 @@ public class MembersTests
 		}
 		using (Play p = Play.Life(prefs))
 		{
-			Assert.Equal("5 clothes_10_1,12 clothesArm_10_1", Worn(p, "Rana_front", "top"));
-			Assert.Equal("6_clothes_bottom_2_1", Worn(p, "Rana_front", "bottom"));
-			Assert.Equal("off", Worn(p, "Rana_front", "bikini"));
-			Assert.Equal("7 underwear 1_2", Worn(p, "Rana_left01", "bikini"));
-			Assert.Equal("off", Worn(p, "Rana_left01", "top"));
-			Assert.Equal("off", Worn(p, "Rana_left01", "bottom"));
+			Assert.Equal("5 clothes_10_1,12 clothesArm_10_1", p.Worn("front", "top"));
+			Assert.Equal("6_clothes_bottom_2_1", p.Worn("front", "bottom"));
+			Assert.Equal("off", p.Worn("front", "bikini"));
+			Assert.Equal("7 underwear 1_2", p.Worn("left01", "bikini"));
+			Assert.Equal("off", p.Worn("left01", "top"));
+			Assert.Equal("off", p.Worn("left01", "bottom"));
 			Assert.Empty(Host.Errors);
 		}
 	}
@@ -69,13 +57,13 @@ public class MembersTests
 		{
 			for (int i = 0; i < 5; i++)
 			{
-				string g = "Rana_" + girls[i].ToLower();
+				string g = girls[i].ToLower();
 				bool cloth = i % 2 == 0, set = i < 4;
-				Assert.Equal(cloth ? "T" + i + "," + (i == 0 ? "Non" : "A" + i) : "off", Worn(p, g, "top"));
-				Assert.Equal(cloth ? "B" + i : "off", Worn(p, g, "bottom"));
-				Assert.Equal(cloth ? "off" : "K" + i, Worn(p, g, "bikini"));
-				Assert.Equal(set ? "H" + i + ",R" + i : "Non,Non", Worn(p, g, "hair"));
-				Assert.Equal(set ? "S" + i + "|O" + i + "|F" + i : "off|off|Non", Worn(p, g, "socks") + "|" + Worn(p, g, "shoes") + "|" + Worn(p, g, "face"));
+				Assert.Equal(cloth ? "T" + i + "," + (i == 0 ? "Non" : "A" + i) : "off", p.Worn(g, "top"));
+				Assert.Equal(cloth ? "B" + i : "off", p.Worn(g, "bottom"));
+				Assert.Equal(cloth ? "off" : "K" + i, p.Worn(g, "bikini"));
+				Assert.Equal(set ? "H" + i + ",R" + i : "Non,Non", p.Worn(g, "hair"));
+				Assert.Equal(set ? "S" + i + "|O" + i + "|F" + i : "off|off|Non", p.Worn(g, "socks") + "|" + p.Worn(g, "shoes") + "|" + p.Worn(g, "face"));
 			}
 			Assert.Empty(Host.Errors);
 		}
@@ -96,7 +84,7 @@ public class MembersTests
 			Request(p);
 			p.Do("send TouchManager give_no");
 			Assert.Equal(26, GameVar.GIRL_FRONT_JISU);
-			Assert.Equal("김다솜의 짜증지수가 높아졌습니다.", Alert(p));
+			Assert.Equal("김다솜의 짜증지수가 높아졌습니다.", p.Alert());
 			p.Do("wait 3", "touch Rana_front");
 			Assert.Equal("짜증지수 26%", p.Get<Text>("Profile_Front/txt").text);
 			Assert.Empty(Host.Errors);
@@ -112,12 +100,12 @@ public class MembersTests
 			Assert.EndsWith("500만원만여..", Request(p));
 			long before = GameVar.Money;
 			p.Do("send TouchManager give_yes");
-			Assert.Equal("줄돈이 부족합니다.", Alert(p));
+			Assert.Equal("줄돈이 부족합니다.", p.Alert());
 			Assert.Equal(before, GameVar.Money);
 			Assert.True(p.Find("GivePop").activeSelf);
 
 			p.Do("send TouchManager give_no");
-			Assert.Equal("김다솜이 짜증지수가 폭발해서, 못버티고 무단 결근했습니다.", Alert(p));
+			Assert.Equal("김다솜이 짜증지수가 폭발해서, 못버티고 무단 결근했습니다.", p.Alert());
 			Assert.Equal(0, GameVar.GIRL_FRONT_JISU);
 			Assert.False(GameVar.GIRL_FRONT);
 			Assert.False(p.Find("Rana_front").activeSelf);
@@ -133,7 +121,7 @@ public class MembersTests
 		{
 			Assert.True(p.Find("front_phone").activeSelf);
 			p.Do("send TouchManager ring front", "wait 1", "send TouchManager ring front", "wait 0.1");
-			Assert.Equal("이미 전화중입니다.", Alert(p));
+			Assert.Equal("이미 전화중입니다.", p.Alert());
 			Assert.False(p.Find("GivePop").activeSelf);
 			p.Do("wait 4");
 			Assert.StartsWith("다시 부르실려구여?", Give(p));
@@ -160,10 +148,10 @@ public class MembersTests
 			p.Do("send TouchManager earning_out", "send TouchManager ring front", "wait 5");
 			Assert.EndsWith(" 5억원만 주세요.", Give(p));
 			p.Do("send TouchManager give_yes");
-			Assert.Equal("줄돈이 부족합니다.", Alert(p));
+			Assert.Equal("줄돈이 부족합니다.", p.Alert());
 			Assert.True(p.Find("GivePop").activeSelf);
 			p.Do("send TouchManager give_no");
-			Assert.Equal("주지마세요! 나도 안가요~ 쳇!", Alert(p));
+			Assert.Equal("주지마세요! 나도 안가요~ 쳇!", p.Alert());
 			Assert.False(GameVar.GIRL_FRONT);
 			Assert.True(p.Find("front_phone").activeSelf);
 
@@ -181,7 +169,7 @@ public class MembersTests
 		string[] girls = { "Rana_front", "Rana_left01", "Rana_right01", "Rana_left02", "Rana_right02" };
 		using (Play p = Play.Life(prefs))
 		{
-			Assert.Equal("이제 멤버들이 잘 웃습니다.", Alert(p));
+			Assert.Equal("이제 멤버들이 잘 웃습니다.", p.Alert());
 			foreach (string g in girls) Assert.Equal("Rana_smile", p.Get<Animator>(g).runtimeAnimatorController.name);
 		}
 		using (Play p = Play.Life(prefs))
@@ -192,7 +180,7 @@ public class MembersTests
 		}
 		using (Play p = Play.Life(prefs))
 		{
-			Assert.Equal("이제 멤버들이 춤을 춥니다.", Alert(p));
+			Assert.Equal("이제 멤버들이 춤을 춥니다.", p.Alert());
 			foreach (string g in girls) Assert.Equal("Rana_dance", p.Get<Animator>(g).runtimeAnimatorController.name);
 			Assert.Empty(Host.Errors);
 		}

@@ -7,10 +7,6 @@ using Xunit;
 /// <summary>Jobs 25–29: places, treasures, the jewel room, the street deal and the missions, played in LifeScene.</summary>
 public class PlacesRoomMissionTests
 {
-	static readonly string[] Jewels = { "item_star03", "item_star02", "item_star01", "item_cup03", "item_cup02", "item_cup01",
-		"item_normal04", "item_normal03", "item_normal02", "item_normal01", "item_fruite04", "item_fruite03", "item_fruite02", "item_fruite01",
-		"item_rock04", "item_rock03", "item_rock02", "item_rock01" };
-
 	static readonly string[] Five = { "int\tGIRL_NUMBER\t5", "int\tGIRL_FRONT\t1", "int\tGIRL_LEFT01\t1", "int\tGIRL_RIGHT01\t1",
 		"int\tGIRL_LEFT02\t1", "int\tGIRL_RIGHT02\t1", "int\tsmile\t1", "int\tdance\t1" };
 
@@ -18,7 +14,7 @@ public class PlacesRoomMissionTests
 	static string Say(Play p, string command)
 	{
 		p.Do(command);
-		string said = p.Find("MomentMessagePop").activeSelf ? p.Get<Text>("MomentMessagePop/txt").text : null;
+		string said = p.Alert();
 		p.Do("wait 2.4");
 		return said;
 	}
@@ -166,7 +162,7 @@ public class PlacesRoomMissionTests
 	[Fact]
 	public void TheFactoryDealSellsTheAskedJewelOnceAtTwiceItsPriceUntilTheCounterEnds()
 	{
-		string[] prefs = Owning(Jewels.Concat(Jewels), "string\tMoney\t1000", "int\tGIRL_NUMBER\t1", "int\tGIRL_FRONT\t1").ToArray();
+		string[] prefs = Owning(Scenes.Jewels.Concat(Scenes.Jewels), "string\tMoney\t1000", "int\tGIRL_NUMBER\t1", "int\tGIRL_FRONT\t1").ToArray();
 		using (Play p = Play.Life(Play.PrefsFile(prefs)))
 		{
 			for (int i = 0; i < 30 && !p.Find("NoticePop").activeSelf; i++) p.Do("wait 60");
@@ -186,7 +182,7 @@ public class PlacesRoomMissionTests
 			p.Do("send TouchManager main_ui 3", "wait 1");
 			int sort = System.Array.FindIndex(Room(p), b => b.name == GameVar.BOMUL_NAME);
 			Assert.InRange(sort, 0, 17);
-			string asked = Jewels[sort] + "(Clone)", other = Jewels[(sort + 1) % 18] + "(Clone)";
+			string asked = Scenes.Jewels[sort] + "(Clone)", other = Scenes.Jewels[(sort + 1) % 18] + "(Clone)";
 			Assert.Equal("보석공장사장이 원하는건 그 보석이 아닙니다.", Say(p, "send RoomSpawn/" + other + " touch"));
 			Assert.Equal(36, GameVar.BOMUL_NUM);
 
@@ -194,7 +190,7 @@ public class PlacesRoomMissionTests
 			Assert.Equal("산가격의 2배로 팔았습니다.", Say(p, "send RoomSpawn/" + asked + " touch"));
 			Assert.InRange(GameVar.Money - money - GameVar.price01[sort] * 2, 0, 1000);
 			Assert.Equal(35, GameVar.BOMUL_NUM);
-			List<string> left = Jewels.Concat(Jewels).ToList();
+			List<string> left = Scenes.Jewels.Concat(Scenes.Jewels).ToList();
 			left.RemoveAt(sort);
 			Assert.Equal(left, GameVar.bomul.Take(35));
 			Assert.Equal(35, p.Find("RoomSpawn").transform.Cast<Transform>().Count());

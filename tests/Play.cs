@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -57,6 +58,19 @@ public class Play : IDisposable
 	public GameObject Find(string path) { return Kit.Find(path); }
 
 	public T Get<T>(string path) where T : class { return Kit.Find(path).GetComponent<T>(); }
+
+	/// <summary>The text of the alert (MomentMessagePop) while it shows, or null when it is closed.</summary>
+	public string Alert() { return Find("MomentMessagePop").activeSelf ? Get<Text>("MomentMessagePop/txt").text : null; }
+
+	/// <summary>The textures on a piece of a member's clothing (girl: front, left01…), or "off" when it is hidden.</summary>
+	public string Worn(string girl, string part)
+	{
+		GameObject go = Find("Rana_" + girl).transform.FindChild(part).gameObject;
+		if (!go.activeSelf) return "off";
+		string s = "";
+		foreach (Material m in go.GetComponent<Renderer>().materials) s += (s == "" ? "" : ",") + m.mainTexture.name;
+		return s;
+	}
 
 	public void Dispose()
 	{

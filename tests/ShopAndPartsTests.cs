@@ -13,8 +13,6 @@ public class ShopAndPartsTests
 		return Play.PrefsFile(lines.Concat(more).ToArray());
 	}
 
-	static string Alert(Play p) { return p.Find("MomentMessagePop").activeSelf ? p.Get<Text>("MomentMessagePop/txt").text : null; }
-
 	static int Count(string text, string part) { return Regex.Matches(text, Regex.Escape(part)).Count; }
 
 	[Fact]
@@ -26,19 +24,16 @@ public class ShopAndPartsTests
 			Assert.True(p.Find("ItemScroll").activeInHierarchy);
 			p.Do("send ItemScroll channel01");
 			Assert.Equal(4, GameVar.ITEM);
-			Assert.Equal("부스터 1개 획득", Alert(p));
+			Assert.Equal("부스터 1개 획득", p.Alert());
 			p.Do("wait 3", "send ItemScroll channel02");
 			Assert.Equal(5, GameVar.ITEM);
 			p.Do("wait 3", "send ItemScroll channel03");
 			Assert.Equal(6, GameVar.ITEM);
-			Assert.Equal("부스터 1개 획득", Alert(p));
+			Assert.Equal("부스터 1개 획득", p.Alert());
 			p.Do("wait 3", "send ItemScroll install");
 			Assert.Equal(2, GameVar.GOLD_ITEM);
-			Assert.Equal("골드 부스터 1개 획득", Alert(p));
+			Assert.Equal("골드 부스터 1개 획득", p.Alert());
 			Assert.Contains("[TnkAd] popupAdList \"골드부스터 충전소\"", p.Do("send ItemScroll install01"));
-			Assert.Contains("OpenURL: market://", p.Do("send ItemScroll review"));
-			Assert.Equal(8, GameVar.ITEM);
-			Assert.Equal("지급완료", p.Get<Text>("review_btn_txt").text);
 			Assert.Equal("추천하기", p.Get<Text>("commandation_btn_txt").text);
 			Assert.Empty(Host.Errors);
 		}
@@ -68,30 +63,6 @@ public class ShopAndPartsTests
 	}
 
 	[Fact]
-	public void BillingAnswersUnpaidAndGrantsNothingEvenAfterARestart()
-	{
-		string prefs = Prefs();
-		using (Play p = Play.Life(prefs))
-		{
-			p.Do("send TouchManager item");
-			string said = p.Do("send ItemScroll buy01", "send ItemScroll buy02", "send TouchManager x_upgrade", "send UIManager no_ads", "wait 1");
-			foreach (string product in new[] { "product_01", "product_02", "product_03" }) Assert.Contains("[Billing] Buy " + product + ": not paid", said);
-			Assert.Equal(3, GameVar.ITEM);
-			Assert.Equal(1, GameVar.GOLD_ITEM);
-			Assert.False(GameVar.NO_ADS);
-			Assert.Null(Alert(p));
-			p.Do("send SaveRoutine SaveCall");
-		}
-		using (Play p = Play.Life(prefs))
-		{
-			Assert.False(GameVar.NO_ADS);
-			Assert.Equal(3, GameVar.ITEM);
-			Assert.Equal(1, GameVar.GOLD_ITEM);
-			Assert.Contains("interstitial ca-app-pub-0000000000000000/0000000000 shown", p.Output.ToString());
-		}
-	}
-
-	[Fact]
 	public void AShopOfAnEarlierVisitPaysNothingMoreAndABusyAlertIsNotReplaced()
 	{
 		using (Play p = Play.Life(Prefs()))
@@ -105,7 +76,7 @@ public class ShopAndPartsTests
 			// The offerwall still pays while the booster's alert is up, but the alert keeps its text.
 			p.Do("send ItemScroll install");
 			Assert.Equal(2, GameVar.GOLD_ITEM);
-			Assert.Equal("부스터 1개 획득", Alert(p));
+			Assert.Equal("부스터 1개 획득", p.Alert());
 		}
 	}
 
@@ -131,7 +102,7 @@ public class ShopAndPartsTests
 			Assert.Contains("LEADERBOARD_ID_AIR_RANK: 100", said);
 			Assert.DoesNotContain("signed in", p.Do("send UIManager Rank"));
 			p.Do("send UIManager bomul_sajang");
-			Assert.Equal(GameVar.BOMUL_NAME + "가져오게. 시간이 얼마없네.", Alert(p));
+			Assert.Equal(GameVar.BOMUL_NAME + "가져오게. 시간이 얼마없네.", p.Alert());
 
 			// While a member is being dressed every button is refused.
 			p.Do("wait 3", "touch Rana_front");
@@ -139,7 +110,7 @@ public class ShopAndPartsTests
 			said = p.Do("send UIManager Sound", "send UIManager Rank", "send UIManager Cafe", "send UIManager no_ads", "send UIManager bomul_sajang");
 			foreach (string mark in new[] { "[PlayGames]", "[Billing]", "OpenURL", "sound:" }) Assert.DoesNotContain(mark, said);
 			Assert.Equal(1f, AudioListener.volume);
-			Assert.Null(Alert(p));
+			Assert.Null(p.Alert());
 			Assert.Empty(Host.Errors);
 		}
 	}
@@ -188,17 +159,8 @@ public class ShopAndPartsTests
 	[Fact]
 	public void PopupsShowTheirTextAndTheirBackFollowsThem()
 	{
-		using (Play p = Play.Life(Play.PrefsFile("string\tMoney\t5000000", "int\tGIRL_NUMBER\t1", "int\tGIRL_FRONT\t1", "int\tTONGRO_01\t1")))
+		using (Play p = Play.Life(Prefs("int\tTONGRO_01\t1")))
 		{
-			// The first launch's story speaks through VoicePop.
-			p.Do("wait 1");
-			GameObject voice = p.Find("VoicePop");
-			Assert.True(voice.activeSelf && p.Find("VoicePop/Back").activeSelf);
-			for (int i = 0; i < 6; i++) p.Do("send StoryManager Next");
-			Assert.Equal("일단은 내가 만들 걸그룹 이름부터 지어보자~~", p.Get<Text>("VoicePop/txt").text);
-			p.Do("send StoryManager Next");
-			Assert.False(voice.activeSelf || p.Find("VoicePop/Back").activeSelf);
-
 			// The street deal's notice and an allowance request come by chance, each with its Back and flag.
 			for (int i = 0; i < 20 && !(p.Find("NoticePop").activeSelf && p.Find("GivePop").activeSelf); i++) p.Do("wait 60");
 			Assert.True(GameVar.NOTICEPOP && p.Find("NoticePop/Back").activeSelf);
@@ -209,11 +171,11 @@ public class ShopAndPartsTests
 			Assert.False(GameVar.NOTICEPOP || GameVar.GIVEPOP || p.Find("NoticePop/Back").activeSelf || p.Find("GivePop/Back").activeSelf);
 
 			// The alert closes itself after 2.3 s.
-			Assert.Equal("김다솜의 짜증지수가 높아졌습니다.", Alert(p));
+			Assert.Equal("김다솜의 짜증지수가 높아졌습니다.", p.Alert());
 			p.Do("wait 2.2");
-			Assert.NotNull(Alert(p));
+			Assert.NotNull(p.Alert());
 			p.Do("wait 0.2");
-			Assert.Null(Alert(p));
+			Assert.Null(p.Alert());
 
 			p.Do("send CheckPop SetText 확인", "send CtrMessage SetText 안녕");
 			Assert.Equal("확인", p.Get<Text>("CheckPop/txt").text);

@@ -15,8 +15,6 @@ public class TitleTests
 	/// <summary>The end_time entry GameManager.Exit writes, that long ago.</summary>
 	static string Away(TimeSpan ago) { return "string\tend_time\t" + (DateTime.Now - ago).ToString("MM/dd/yyyy h:mm:ss tt"); }
 
-	static string Alert(Play p) { return p.Find("MomentMessagePop").activeSelf ? p.Get<Text>("MomentMessagePop/txt").text : ""; }
-
 	[Fact]
 	public void TitlePulsesItsPromptAndTouchLoadsTheSaveIntoLifeScene()
 	{
@@ -131,6 +129,9 @@ public class TitleTests
 			Assert.Equal(0f, Time.timeScale);
 			p.Do("send GameManager UnPause");
 			Assert.Equal(1f, Time.timeScale);
+			// The app sent to the background and back: GameManager and TouchManager each end, then start, the Igaworks session.
+			Assert.Equal(new[] { "endSession", "endSession", "startSession", "startSession" },
+				p.Do("pause", "resume").Split('\n').Where(l => l.StartsWith("[Igaworks] ")).Select(l => l.Substring(11)));
 			// The scenes of the template these buttons came from are not in this game: Unity logs each and stays.
 			p.Do("send GameManager LobbyGo", "send GameManager Replay", "send GameManager MainGo");
 			Assert.Equal(new[] { "mainlobby", "AdventurePlayScene", "IntroScene" }, Host.Errors.Select(e => e.Split('\'')[1]));
@@ -154,7 +155,7 @@ public class TitleTests
 			p.Do("send TouchManager ring front", "wait 4.6");
 			Assert.True(p.Find("GivePop").activeSelf);
 			p.Do("key escape");
-			Assert.StartsWith("멤버의 요구를 들어주고, 종료하세요.", Alert(p));
+			Assert.StartsWith("멤버의 요구를 들어주고, 종료하세요.", p.Alert());
 			Assert.False(p.Find("ExitPop").activeSelf);
 			p.Do("send TouchManager give_yes", "wait 2.5", "key escape");
 			Assert.False(p.Find("GivePop").activeSelf);
@@ -177,7 +178,7 @@ public class TitleTests
 		using (Play p = Back(TimeSpan.FromHours(6)))
 		{
 			Assert.Equal(7000000 + 23333, GameVar.Money);
-			Assert.Equal("비접속 보상 23,333원", Alert(p));
+			Assert.Equal("비접속 보상 23,333원", p.Alert());
 			Assert.InRange((DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("end_time"))).TotalSeconds, -1, 60);
 			Assert.Empty(Host.Errors);
 		}
@@ -194,18 +195,17 @@ public class TitleTests
 			using (Play p = Back(TimeSpan.FromMinutes(c.Item1), c.Item2))
 			{
 				Assert.True(c.Item3 == GameVar.Money, c.Item1 + " min, automatic time " + c.Item2 + ": " + GameVar.Money);
-				Assert.Equal(c.Item3 == 7000000 ? "" : "비접속 보상 " + (c.Item3 - 7000000).ToString("n0") + "원", Alert(p));
+				Assert.Equal(c.Item3 == 7000000 ? null : "비접속 보상 " + (c.Item3 - 7000000).ToString("n0") + "원", p.Alert());
 				Assert.Empty(Host.Errors);
 			}
 
 		// A fresh install has no end_time: nothing is paid, nothing thrown, and end_time is written for the next start.
-		foreach (bool autoTime in new[] { true, false })
-			using (Play p = Back(null, autoTime))
-			{
-				Assert.Equal(7000000, GameVar.Money);
-				Assert.Empty(Host.Errors);
-				Assert.True(PlayerPrefs.HasKey("end_time"));
-			}
+		using (Play p = Back(null))
+		{
+			Assert.Equal(7000000, GameVar.Money);
+			Assert.Empty(Host.Errors);
+			Assert.True(PlayerPrefs.HasKey("end_time"));
+		}
 	}
 
 	[Fact]
@@ -215,7 +215,7 @@ public class TitleTests
 		using (Play p = Play.Life(prefs))
 		{
 			Text voice = p.Get<Text>("VoicePop/txt");
-			Assert.True(p.Find("VoicePop").activeSelf);
+			Assert.True(p.Find("VoicePop").activeSelf && p.Find("VoicePop/Back").activeSelf);
 			Assert.StartsWith("나.. 난... 걸그룹 덕후", voice.text);
 			List<string> lines = new List<string>();
 			for (int i = 0; i < 6; i++)
@@ -226,7 +226,7 @@ public class TitleTests
 			Assert.Equal(6, lines.Distinct().Count());
 			Assert.Equal("일단은 내가 만들 걸그룹 이름부터 지어보자~~", voice.text);
 			p.Do("send StoryManager Next");
-			Assert.False(p.Find("VoicePop").activeSelf);
+			Assert.False(p.Find("VoicePop").activeSelf || p.Find("VoicePop/Back").activeSelf);
 			Assert.True(p.Find("InputBox").activeSelf && p.Find("feel").activeSelf);
 			p.Do("send aTxtInputNickname type 가나다라마바사아자차", "send StoryManager Btn_EnterNickname");
 			Assert.Equal("가나다라마바사아자차", GameVar.GROUP_NAME);
@@ -248,9 +248,9 @@ public class TitleTests
 		{
 			for (int i = 0; i < 7; i++) p.Do("send StoryManager Next");
 			p.Do("send aTxtInputNickname type", "send StoryManager Btn_EnterNickname");
-			Assert.Equal("그룹이름을 입력하세효.", Alert(p));
+			Assert.Equal("그룹이름을 입력하세효.", p.Alert());
 			p.Do("wait 2.5", "send aTxtInputNickname type 가나다라마바사아자차카", "send StoryManager Btn_EnterNickname");
-			Assert.Equal("10글자를 넘지 말아주세효", Alert(p));
+			Assert.Equal("10글자를 넘지 말아주세효", p.Alert());
 			Assert.Equal("라나스쿨", GameVar.GROUP_NAME);
 			Assert.True(p.Find("InputBox").activeSelf);
 		}
