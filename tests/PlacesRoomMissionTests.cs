@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -145,7 +146,7 @@ public class PlacesRoomMissionTests
 			List<Transform> jewels = spawn.Cast<Transform>().ToList();
 			Assert.Equal(new[] { "item_star03(Clone)", "item_normal03(Clone)", "item_rock04(Clone)" }, jewels.Select(t => t.name));
 			Vector3 from = p.Find("tpPoint").transform.position;
-			Assert.All(jewels, t => Assert.True(Mathf.Abs(t.position.x - from.x) > 10 || t.position.y < from.y - 10));
+			Assert.All(jewels, t => Assert.True(Math.Abs(t.position.x - from.x) > 10 || t.position.y < from.y - 10));
 			Assert.False(p.Find("Discription").activeSelf);
 			Assert.True(p.Find("room_btn_group").activeSelf && !p.Find("main_ui_group").activeSelf);
 

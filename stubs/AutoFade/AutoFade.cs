@@ -1,12 +1,10 @@
-// Replacement for the AutoFade script (a screen fade between scenes), which cannot be had: it fades the screen to the colour, loads the scene through Application.LoadLevel and fades back.
+// Replacement for the AutoFade script (a screen fade between scenes), which cannot be had: it waits out the fade-out time, loads the scene through Application.LoadLevel and waits out the fade-in time (nothing is drawn).
 using System.Collections;
 using UnityEngine;
 
 public class AutoFade : MonoBehaviour
 {
 	static AutoFade instance;
-	public Color color;
-	public float alpha;
 
 	public static bool Fading { get { return instance; } }
 
@@ -16,26 +14,15 @@ public class AutoFade : MonoBehaviour
 		GameObject go = new GameObject("AutoFade");
 		DontDestroyOnLoad(go);
 		instance = go.AddComponent<AutoFade>();
-		instance.color = color;
 		instance.StartCoroutine(instance.Fade(level, fadeOutTime, fadeInTime));
 	}
 
 	IEnumerator Fade(string level, float fadeOutTime, float fadeInTime)
 	{
-		for (float t = 0; t < fadeOutTime; t += Time.deltaTime)
-		{
-			alpha = Mathf.Lerp(0, 1, t / fadeOutTime);
-			yield return null;
-		}
-		alpha = 1;
+		for (float t = 0; t < fadeOutTime; t += Time.deltaTime) yield return null;
 		Application.LoadLevel(level);
 		yield return null;
-		for (float t = 0; t < fadeInTime; t += Time.deltaTime)
-		{
-			alpha = Mathf.Lerp(1, 0, t / fadeInTime);
-			yield return null;
-		}
-		alpha = 0;
+		for (float t = 0; t < fadeInTime; t += Time.deltaTime) yield return null;
 		Destroy(gameObject);
 	}
 }

@@ -6,10 +6,6 @@ namespace UnityEngine
 {
 	public static class Application
 	{
-		public static string loadedLevelName { get { return Host.CurrentScene; } }
-
-		public static bool isPlaying { get { return true; } }
-
 		public static void LoadLevel(string name) { Host.RequestScene(name); }
 
 		public static void Quit() { Host.Quit(); }
@@ -23,7 +19,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public TouchPhase phase;
 	}
@@ -40,7 +35,7 @@ namespace UnityEngine
 		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
 
 		/// <summary>A finger put down at that screen point during the next frame.</summary>
-		public static void AddTouch(Vector2 position) { touches.Add(new Touch { fingerId = touches.Count, position = position, phase = TouchPhase.Began }); }
+		public static void AddTouch(Vector2 position) { touches.Add(new Touch { position = position, phase = TouchPhase.Began }); }
 
 		/// <summary>The key held during the next frame.</summary>
 		public static void HoldKey(KeyCode key) { keys.Add(key); }
@@ -87,17 +82,8 @@ namespace UnityEngine
 	}
 }
 
+// src/ imports UnityEngine.SceneManagement and calls nothing from it; a namespace with no type is not emitted, so one empty class keeps it.
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public string name;
-	}
-
-	public static class SceneManager
-	{
-		public static void LoadScene(string name) { Host.RequestScene(name); }
-
-		public static Scene GetActiveScene() { return new Scene { name = Host.CurrentScene }; }
-	}
+	public static class SceneManager { }
 }

@@ -1,6 +1,4 @@
 // Stand-in for Unity's built-in components and assets: renderers and materials, camera, 2D colliders and physics, animation, audio, IMGUI, TextMesh.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
 	public class Texture : Object { }
@@ -19,22 +17,11 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Texture mainTexture;
-		public Color color = Color.white;
 	}
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material[] materials = { new Material() };
-		public Material material { get { return materials[0]; } set { materials[0] = value; } }
-
-		internal override Component CloneFor(GameObject owner)
-		{
-			Renderer copy = (Renderer)base.CloneFor(owner);
-			copy.materials = new Material[materials.Length];
-			for (int i = 0; i < materials.Length; i++) copy.materials[i] = new Material { name = materials[i].name, mainTexture = materials[i].mainTexture, color = materials[i].color };
-			return copy;
-		}
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -42,26 +29,12 @@ namespace UnityEngine
 	public class TextMesh : Component
 	{
 		public string text = string.Empty;
-		public Color color = Color.white;
 	}
 
 	/// <summary>An orthographic camera whose world units are screen pixels.</summary>
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5f;
-
-		public static Camera main
-		{
-			get
-			{
-				GameObject go = GameObject.FindGameObjectWithTag("MainCamera");
-				return (object)go == null ? null : go.GetComponent<Camera>();
-			}
-		}
-
 		public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-
-		public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
 	}
 
 	public class Collider2D : Behaviour
@@ -80,9 +53,7 @@ namespace UnityEngine
 	public struct RaycastHit2D
 	{
 		public Collider2D collider;
-		public Vector2 point;
 		public Transform transform { get { return (object)collider == null ? null : collider.transform; } }
-		public static implicit operator bool(RaycastHit2D hit) { return (object)hit.collider != null; }
 	}
 
 	public static class Physics2D
@@ -92,7 +63,7 @@ namespace UnityEngine
 		/// <summary>With direction zero: the topmost (nearest the camera, then last drawn) active collider holding the point.</summary>
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
 		{
-			RaycastHit2D hit = new RaycastHit2D { point = origin };
+			RaycastHit2D hit = new RaycastHit2D();
 			foreach (GameObject root in Host.Roots())
 				foreach (Collider2D c in root.GetComponentsInChildren<Collider2D>())
 					if (c.isActiveAndEnabled && c.OverlapPoint(origin) && ((object)hit.collider == null || c.transform.position.z <= hit.collider.transform.position.z)) hit.collider = c;
@@ -100,23 +71,16 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ForceMode2D { Force, Impulse }
-
 	public class Rigidbody2D : Behaviour
 	{
 		public Vector2 velocity;
-		public float mass = 1f;
-		public float gravityScale = 1f;
-		public bool isKinematic;
 
-		public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-
-		public void AddForce(Vector2 force, ForceMode2D mode) { velocity = velocity + force * ((mode == ForceMode2D.Force ? 0.02f : 1f) / mass); }
+		public void AddForce(Vector2 force) { velocity = velocity + force * 0.02f; }
 
 		internal void Simulate(float dt)
 		{
-			if (isKinematic || dt <= 0) return;
-			velocity = velocity + Physics2D.gravity * (gravityScale * dt);
+			if (dt <= 0) return;
+			velocity = velocity + Physics2D.gravity * dt;
 			transform.position = transform.position + (Vector3)(velocity * dt);
 		}
 	}
@@ -128,9 +92,7 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		public readonly List<string> queued = new List<string>();
-
-		public void PlayQueued(string clip) { queued.Add(clip); }
+		public void PlayQueued(string clip) { }
 	}
 
 	public static class AudioListener
@@ -142,14 +104,13 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool loop;
-		public float volume = 1f;
 		float playedAt = -1f;
 
 		/// <summary>Plays the clip: audible, and written to the log, only while the listener's volume is above 0.</summary>
 		public void Play()
 		{
 			playedAt = Time.time;
-			if (AudioListener.volume > 0 && volume > 0 && (object)clip != null) Host.Log.WriteLine("sound: " + clip.name);
+			if (AudioListener.volume > 0 && (object)clip != null) Host.Log.WriteLine("sound: " + clip.name);
 		}
 
 		public void Stop() { playedAt = -1f; }

@@ -15,13 +15,10 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public class WaitForEndOfFrame : YieldInstruction { }
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;
 		internal readonly IEnumerator routine;
-		internal string methodName;
 		internal bool done;
 		internal Coroutine parent;
 		internal Coroutine waitingOn;
@@ -55,7 +52,7 @@ namespace UnityEngine
 		internal static readonly HashSet<MonoBehaviour> invokers = new HashSet<MonoBehaviour>();
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-		static readonly string[] lifecycle = { "Awake", "OnEnable", "Start", "Update", "LateUpdate", "OnGUI", "OnDisable", "OnDestroy", "OnApplicationPause", "OnApplicationQuit", "OnApplicationFocus" };
+		static readonly string[] lifecycle = { "Awake", "OnEnable", "Start", "Update", "LateUpdate", "OnGUI", "OnDisable", "OnDestroy", "OnApplicationPause" };
 		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messageCache = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		internal static bool loading;
 		static string pendingScene;
@@ -71,8 +68,6 @@ namespace UnityEngine
 		public static bool QuitRequested { get; internal set; }
 
 		public static void RegisterScene(string name, Action build) { scenes[name] = build; }
-
-		public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
 		/// <summary>Forgets every object, scene, time and input, as a new start of the program does.</summary>
 		public static void Reset()
@@ -102,6 +97,7 @@ namespace UnityEngine
 				return;
 			}
 			foreach (Transform root in roots.ToArray()) if (!root.gameObject.keepOnLoad) DestroyNow(root.gameObject);
+			GUI.lastLabel = null;
 			CurrentScene = name;
 			int first = roots.Count;
 			loading = true;
@@ -163,7 +159,6 @@ namespace UnityEngine
 
 		internal static void Quit()
 		{
-			foreach (Behaviour b in Live()) Message(b, "OnApplicationQuit");
 			PlayerPrefs.Save();
 			QuitRequested = true;
 		}
@@ -218,7 +213,7 @@ namespace UnityEngine
 				methods = new Dictionary<string, MethodInfo>();
 				foreach (string n in lifecycle)
 				{
-					MethodInfo m = n == "OnApplicationPause" || n == "OnApplicationFocus" ? FindMethod(type, n, false) : FindMethod(type, n, null);
+					MethodInfo m = n == "OnApplicationPause" ? FindMethod(type, n, false) : FindMethod(type, n, null);
 					if (m != null) methods[n] = m;
 				}
 				messageCache[type] = methods;

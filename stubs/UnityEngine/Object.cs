@@ -39,15 +39,11 @@ namespace UnityEngine
 			Host.QueueDestroy(obj, Time.time + t);
 		}
 
-		public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
-
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj is Component ? ((Component)obj).gameObject : null);
 			if ((object)go != null) go.transform.root.gameObject.keepOnLoad = true;
 		}
-
-		public static Object Instantiate(Object original) { return Instantiate(original, null); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, (Vector3?)position); }
 
@@ -71,9 +67,6 @@ namespace UnityEngine
 		bool prefab;
 		bool active = true;
 		public string tag = "Untagged";
-		public int layer;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -132,17 +125,9 @@ namespace UnityEngine
 
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		public T GetComponent<T>() where T : class
 		{
 			foreach (Component c in components) if (c is T && !c.destroyed) return c as T;
-			return null;
-		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
 			return null;
 		}
 
@@ -203,48 +188,21 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
 		internal GameObject Clone(Transform parent)
-		{
-			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-			GameObject clone = CloneTree(parent, map);
-			foreach (Object copy in map.Values)
-			{
-				Component c = copy as Component;
-				if ((object)c == null || c is Transform) continue;
-				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					{
-						Object old = f.GetValue(c) as Object;
-						Object mapped;
-						if ((object)old != null && map.TryGetValue(old, out mapped)) f.SetValue(c, mapped);
-					}
-			}
-			return clone;
-		}
-
-		GameObject CloneTree(Transform parent, Dictionary<Object, Object> map)
 		{
 			GameObject clone = new GameObject(name);
 			clone.tag = tag;
-			clone.layer = layer;
 			clone.active = active;
-			map[this] = clone;
 			Transform t = clone.transform;
 			t.localPosition = transform.localPosition;
-			t.localScale = transform.localScale;
-			t.rotation = transform.rotation;
-			map[transform] = t;
 			if ((object)parent != null) t.SetParent(parent);
 			foreach (Component c in components)
 			{
 				if (c is Transform || c.destroyed) continue;
 				Component copy = c.CloneFor(clone);
 				clone.components.Add(copy);
-				map[c] = copy;
 			}
-			foreach (Transform child in transform.children.ToArray()) child.gameObject.CloneTree(t, map);
+			foreach (Transform child in transform.children.ToArray()) child.gameObject.Clone(t);
 			return clone;
 		}
 	}
@@ -261,21 +219,7 @@ namespace UnityEngine
 
 		public Renderer renderer { get { return gameObject.renderer; } }
 
-		public Rigidbody2D rigidbody2D { get { return gameObject.rigidbody2D; } }
-
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
-
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-
-		public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
-
-		public T[] GetComponentsInChildren<T>() where T : class { return gameObject.GetComponentsInChildren<T>(); }
-
-		public bool CompareTag(string t) { return gameObject.tag == t; }
-
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName, null); }
-
-		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 
 		internal virtual Component CloneFor(GameObject owner)
 		{
@@ -287,26 +231,11 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		bool isEnabled = true;
 		internal bool awoken;
 		internal bool started;
 		internal bool onEnableRan;
 
-		public bool enabled
-		{
-			get { return isEnabled; }
-			set
-			{
-				if (isEnabled == value) return;
-				isEnabled = value;
-				if (!gameObject.activeInHierarchy || !awoken) return;
-				if (value) Host.Message(this, "OnEnable");
-				else Host.Message(this, "OnDisable");
-				onEnableRan = value;
-			}
-		}
-
-		public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
+		public bool isActiveAndEnabled { get { return gameObject.activeInHierarchy; } }
 
 		internal void Activated()
 		{
@@ -316,7 +245,7 @@ namespace UnityEngine
 				awoken = true;
 				Host.Message(this, "Awake");
 			}
-			if (isEnabled && !onEnableRan)
+			if (!onEnableRan)
 			{
 				onEnableRan = true;
 				Host.Message(this, "OnEnable");
@@ -372,16 +301,8 @@ namespace UnityEngine
 			}
 			IEnumerator routine = (IEnumerator)method.Invoke(this, method.GetParameters().Length == 1 ? new object[] { value } : new object[0]);
 			Coroutine co = StartCoroutine(routine);
-			co.methodName = methodName;
 			return co;
 		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine co in coroutines.ToArray()) if (co.methodName == methodName) co.Stop();
-		}
-
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
 
 		public void StopAllCoroutines()
 		{
@@ -389,23 +310,15 @@ namespace UnityEngine
 			coroutines.Clear();
 		}
 
-		public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
-
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			invocations.Add(new Host.Invocation { methodName = methodName, due = Time.time + time, repeat = repeatRate });
 			Host.invokers.Add(this);
 		}
 
-		public void CancelInvoke() { invocations.Clear(); }
-
 		public void CancelInvoke(string methodName) { invocations.RemoveAll(i => i.methodName == methodName); }
 
 		public bool IsInvoking(string methodName) { return invocations.Exists(i => i.methodName == methodName); }
-
-		public bool IsInvoking() { return invocations.Count > 0; }
-
-		public static void print(object message) { Debug.Log(message); }
 
 		internal override Component CloneFor(GameObject owner)
 		{

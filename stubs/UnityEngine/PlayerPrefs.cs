@@ -36,7 +36,6 @@ namespace UnityEngine
 					if (parts.Length != 3) continue;
 					string value = Unescape(parts[2]);
 					if (parts[0] == "int") values[parts[1]] = int.Parse(value, CultureInfo.InvariantCulture);
-					else if (parts[0] == "float") values[parts[1]] = float.Parse(value, CultureInfo.InvariantCulture);
 					else values[parts[1]] = value;
 				}
 				return values;
@@ -45,22 +44,12 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Set(key, value); }
 
-		public static void SetFloat(string key, float value) { Set(key, value); }
-
 		public static void SetString(string key, string value) { Set(key, value ?? string.Empty); }
-
-		public static int GetInt(string key) { return GetInt(key, 0); }
 
 		public static int GetInt(string key, int defaultValue)
 		{
 			object v;
 			return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-		}
-
-		public static float GetFloat(string key, float defaultValue = 0f)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
 		}
 
 		public static string GetString(string key) { return GetString(key, string.Empty); }
@@ -72,14 +61,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-		public static void DeleteKey(string key) { dirty |= Values.Remove(key); }
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			dirty = true;
-		}
 
 		public static void Save()
 		{
@@ -100,9 +81,7 @@ namespace UnityEngine
 			StringBuilder text = new StringBuilder();
 			foreach (KeyValuePair<string, object> pair in Values)
 			{
-				string type = pair.Value is int ? "int" : pair.Value is float ? "float" : "string";
-				string value = pair.Value is float ? ((float)pair.Value).ToString("R", CultureInfo.InvariantCulture) : pair.Value.ToString();
-				text.Append(type).Append('\t').Append(pair.Key).Append('\t').Append(Escape(value)).Append('\n');
+				text.Append(pair.Value is int ? "int" : "string").Append('\t').Append(pair.Key).Append('\t').Append(Escape(pair.Value.ToString())).Append('\n');
 			}
 			string dir = Path.GetDirectoryName(Path.GetFullPath(path));
 			Directory.CreateDirectory(dir);

@@ -9,9 +9,6 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 		Transform parentTransform;
 		public Vector3 localPosition;
-		public Vector3 localScale = Vector3.one;
-		public Quaternion rotation = Quaternion.identity;
-		public Vector3 eulerAngles;
 
 		public Transform parent
 		{
@@ -26,10 +23,6 @@ namespace UnityEngine
 			get { return (object)parentTransform == null ? localPosition : parentTransform.position + localPosition; }
 			set { localPosition = (object)parentTransform == null ? value : value - parentTransform.position; }
 		}
-
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild(int index) { return children[index]; }
 
 		public void SetParent(Transform newParent)
 		{
@@ -71,12 +64,6 @@ namespace UnityEngine
 				if ((object)hit != null) found.Add(hit);
 			}
 			foreach (Transform child in children) child.Matches(path, found);
-		}
-
-		public bool IsChildOf(Transform other)
-		{
-			for (Transform t = this; (object)t != null; t = t.parentTransform) if (t == other) return true;
-			return false;
 		}
 
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }

@@ -13,8 +13,6 @@ public class tk2dTextMesh : MonoBehaviour
 {
 	public string text = string.Empty;
 	public Color color = Color.white;
-
-	public void Commit() { }
 }
 
 public class tk2dCamera : MonoBehaviour
