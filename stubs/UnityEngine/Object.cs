@@ -45,15 +45,13 @@ namespace UnityEngine
 			if ((object)go != null) go.transform.root.gameObject.keepOnLoad = true;
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, (Vector3?)position); }
-
-		static Object Instantiate(Object original, Vector3? position)
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			GameObject clone = source.Clone(null);
 			clone.name = source.name + "(Clone)";
-			if (position.HasValue) clone.transform.position = position.Value;
+			clone.transform.position = position;
 			clone.ActivateTree();
 			if (original is Component) return clone.components[source.components.IndexOf((Component)original)];
 			return clone;
