@@ -1513,13 +1513,22 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// <summary>
     /// Deactivating this GameObject stops a pending TimeToPreWear coroutine, so a preview still
     /// running at that point is undone here instead. ING_PRE is cleared so the flag does not stay
-    /// set after the screen closes. This path restores by texture name whatever BE_HAIR holds.
+    /// set after the screen closes. BE_HAIR picks the branch, as in TimeToPreWear.
     /// </summary>
     void OnDisable()
     {
         if (GameVar.ING_PRE == true)
         {
             GameVar.ING_PRE = false;
+
+            if (this.BE_HAIR == false)
+            {
+                //Wear cloth
+                GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(false);
+                GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(true);
+                GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
+                return;
+            }
 
             //Wear bikini
 

@@ -2067,14 +2067,20 @@ public class CtrBottomScroll : MonoBehaviour {
 
 	/// <summary>
 	/// Unity stops a behaviour's coroutines when its game object is deactivated. If the shop closes
-	/// during a try-on, TimeToPreWear never finishes, so the flag and the texture are restored here
-	/// instead. OnEnable clears the flag again when the shop next opens.
+	/// during a try-on, TimeToPreWear never finishes, so the flag and the bottom are restored here
+	/// instead, the same way. OnEnable clears the flag again when the shop next opens.
 	/// </summary>
 	void OnDisable()
 	{
 		if (GameVar.ING_PRE)
 		{
 			GameVar.ING_PRE = false;
+			
+			if (!BE_HAIR)
+			{
+				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(false);
+				return;
+			}
 			
 			if(current_hair_name.Equals("Non"))
 				t = Resources.Load("Non") as Texture;

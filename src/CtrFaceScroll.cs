@@ -323,11 +323,15 @@ public class CtrFaceScroll : MonoBehaviour {
 
 	/// <summary>
 	/// Leaving mid try-on stops the wait with the coroutine, so the previous face is restored here
-	/// instead.
+	/// instead, or hidden again as TimeToPreWear does when it was hidden.
 	/// </summary>
 	void OnDisable(){
 		if (GameVar.ING_PRE) {
 			GameVar.ING_PRE = false;
+			if (!BE_HAIR) {
+				GameVar.t_SelectedGirl.FindChild ("face").gameObject.SetActive (false);
+				return;
+			}
 			if (current_hair_name.Equals ("Non")) {
 				t = Resources.Load ("Non") as Texture;
 			} else {

@@ -412,9 +412,14 @@ public class CtrGrimPop : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Refusing never charges or refunds anything. It only closes the popup.
+	/// Refusing never charges anything. It only closes the popup, except after a refused casting,
+	/// whose price is returned as yes() does.
 	/// </summary>
 	public void no(){
+		if(sort.Equals("agly01_level")&&!(ACCEPT02&&ACCEPT03&&ACCEPT05)){
+			yes();
+			return;
+		}
 		SoundManager.GetInstance.PlaySound("button", false);
 		this.gameObject.SetActive(false);
 	}

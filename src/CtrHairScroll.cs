@@ -945,14 +945,16 @@ public class CtrHairScroll : MonoBehaviour {
     /// Puts style i of category 1 on the selected character and shows the hair object if it is
     /// hidden. It also marks entry i-1 as owned on screen and records the style as last worn. It
     /// neither charges money nor writes the ownership arrays; yes() and SaveData do that for
-    /// purchases. The back texture is loaded straight from Hair_Back.
+    /// purchases. The back texture comes from Hair_Back, or is "Non" when it holds none, as in the
+    /// preview.
     /// </summary>
     void Wear_Item01(int i){EffectLoader.GetInstance.SpawnEffect ("change_bomb",GameVar.t_SelectedGirl.FindChild("hair").position);
       SoundManager.GetInstance.PlaySound("wear",false);
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_1_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_1_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_1_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_1_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top01_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -966,7 +968,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_2_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_2_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_2_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_2_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top02_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -980,7 +983,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_3_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_3_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_3_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_3_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top03_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1010,7 +1014,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_5_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_5_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_5_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_5_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top05_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1024,7 +1029,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_6_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_6_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_6_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_6_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top06_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1053,7 +1059,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_8_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_8_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_8_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_8_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top08_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1082,7 +1089,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_10_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_10_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_10_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_10_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top10_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1096,7 +1104,8 @@ public class CtrHairScroll : MonoBehaviour {
       if(!GameVar.t_SelectedGirl.FindChild("hair").gameObject.activeSelf){
         GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(true);}
       t = Resources.Load("Hair/1 hair_11_" + i) as Texture;
-      t_back = Resources.Load("Hair_Back/14 HairBack_11_" + i) as Texture;
+      if(null==Resources.Load("Hair_Back/14 HairBack_11_" + i)){t_back = Resources.Load("Non") as Texture;}else{
+        t_back = Resources.Load("Hair_Back/14 HairBack_11_" + i) as Texture;}
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[0].mainTexture = t;
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;
       top11_item[i-1].transform.FindChild("pre_button").gameObject.SetActive(false);
@@ -1159,11 +1168,11 @@ public class CtrHairScroll : MonoBehaviour {
       GameVar.t_SelectedGirl.FindChild("hair").renderer.materials[1].mainTexture = t_back;}}
     /// <summary>
     /// Deactivating the GameObject stops its coroutines, so a preview still running would never be
-    /// undone by TimeToPreWear. This handler clears ING_PRE and puts back the saved textures
-    /// itself. It does not check BE_HAIR, and it leaves the hair object's active state as the
-    /// preview left it.
+    /// undone by TimeToPreWear. This handler clears ING_PRE and, as TimeToPreWear does, hides the
+    /// hair again when it was hidden (BE_HAIR false) or else puts back the saved textures.
     /// </summary>
     void OnDisable () {if(GameVar.ING_PRE){GameVar.ING_PRE = false;
+      if(!BE_HAIR){GameVar.t_SelectedGirl.FindChild("hair").gameObject.SetActive(false);return;}
       if(current_hair_name.Equals("Non")) {t = Resources.Load("Non") as Texture;}else{t = Resources.Load("Hair/"+current_hair_name) as Texture;}
       if(current_hair_arm_name.Equals("Non")) {t_back = Resources.Load("Non") as Texture;}else{
         t_back = Resources.Load("Hair_Back/"+current_hair_arm_name) as Texture;}

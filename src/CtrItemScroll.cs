@@ -328,9 +328,9 @@ public class CtrItemScroll : MonoBehaviour {
 	
 	private void mOnDidGiveRewardItemRequestResult(bool isSuccess, string rewardkey){
 		
-		// A repeated result for the same reward key grants nothing, so one confirmation cannot pay
-		// twice. The isSuccess flag is not checked here.
-		if (get_rewardkey != rewardkey) {
+		// A failed or repeated result for the same reward key grants nothing, so one confirmation
+		// cannot pay twice and a failed one pays nothing.
+		if (isSuccess && get_rewardkey != rewardkey) {
 			
 			get_rewardkey = rewardkey;
 			

@@ -29,8 +29,8 @@ public class GameManager : MonoBehaviour
 	}
 	
 	void LateUpdate () {
-		// GetKey stays true while held, so this fires every frame of the press.
-		if(Input.GetKey(KeyCode.Escape)) {
+		// GetKeyDown is true only in the frame the key goes down, so this fires once a press.
+		if(Input.GetKeyDown(KeyCode.Escape)) {
 			// Quitting is refused while GivePop is open; the message warns that forcing quit may
 			// lose data.
 			if(GivePop.activeSelf) {
@@ -57,9 +57,9 @@ public class GameManager : MonoBehaviour
 	IEnumerator SaveRoutine() {
 		GameVar.Save();
 		IgaworksUnityAOS.IgaworksUnityPluginAOS.Common.endSession();
-		// Month-first, 12-hour with AM/PM text, e.g. "03/07/2024 2:05:09 PM"; readers must parse
-		// this exact pattern.
-		PlayerPrefs.SetString("end_time", System.DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt"));
+		// Month-first, 12-hour with AM/PM text in the invariant culture, e.g. "03/07/2024 2:05:09 PM";
+		// readers must parse this exact pattern.
+		PlayerPrefs.SetString("end_time", System.DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
 		yield return null;
 	}
 	
@@ -68,6 +68,7 @@ public class GameManager : MonoBehaviour
 	}
 
 	public void LobbyGo() {
+		Time.timeScale = 1;
 		Application.LoadLevel("mainlobby");
 	}
 
@@ -78,6 +79,7 @@ public class GameManager : MonoBehaviour
 	}
 
 	public void MainGo() {
+		Time.timeScale = 1;
 		Application.LoadLevel("IntroScene");
 	}
 

@@ -19,9 +19,6 @@ public class StoryManager : MonoBehaviour
 			VoicePop.SetActive (true);
 			VoicePop.SendMessage ("SetText", "나.. 난... 걸그룹 덕후 .. 오덕제 라고 한다...33년간 무적백수로 지내면서 걸그룹만 쫓아다녔지..");
 			index = index + 1;
-			// The flag is saved as soon as the first line shows, so quitting mid-story skips the
-			// whole story on the next launch.
-			PlayerPrefs.SetInt ("first_game", 1);
 		
 		}
 	}
@@ -97,6 +94,9 @@ public class StoryManager : MonoBehaviour
 		}
 		SoundManager.GetInstance.PlaySound ("wear", false);
 		GameVar.GROUP_NAME = aTxtInputNickname.text;
+		// The flag is saved only once the group is named, so quitting mid-story tells the story
+		// again on the next launch.
+		PlayerPrefs.SetInt ("first_game", 1);
 		InputBox.SetActive (false);
 	}
 

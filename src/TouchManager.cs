@@ -1433,14 +1433,15 @@ public class TouchManager : MonoBehaviour
 	/// Allowance requests. Every `time` seconds, Random.Range(1, 100) gives 1..99, and a request
 	/// goes ahead only on 76..99, which is 24 in 99. A member slot 1..5 is then picked. If that
 	/// member is absent, the wait drops to 0.1 s so another roll comes almost at once. A shown
-	/// request resets the wait to 60 s.
+	/// request resets the wait to 60 s. No request comes while a call-back (`who`) is pending or
+	/// asking, so its popup and price stay.
 	/// </summary>
 	private IEnumerator GiveStart()
 	{
 		while (true)
 		{
 			yield return new WaitForSeconds(time);
-			if (UnityEngine.Random.Range(1, 100) <= 75)
+			if (!who.Equals(string.Empty) || UnityEngine.Random.Range(1, 100) <= 75)
 			{
 				continue;
 			}
@@ -1703,7 +1704,7 @@ public class TouchManager : MonoBehaviour
 		yield return new WaitForSeconds(0.25f);
 		string gap = string.Empty;
 		// A fresh install has no end_time yet; that counts as no time away.
-		Time01 = PlayerPrefs.HasKey("end_time") ? DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.CurrentCulture) : DateTime.Now;
+		Time01 = PlayerPrefs.HasKey("end_time") ? DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.InvariantCulture) : DateTime.Now;
 		// TimeSpan.ToString gives "hh:mm:ss", or "d.hh:mm:ss" once a day has passed. words[0] is
 		// therefore the hour count, or "days.hours" when it is longer than two characters.
 		// Example: 1 day 3 h gives "1.03:00:00".
@@ -1712,7 +1713,7 @@ public class TouchManager : MonoBehaviour
 		// With network-synced device time the tiers are 1 h, 5 h, 10 h and a full day, each paying
 		// Money/350, /300, /250 and /200. Example: Money 1,000,000 away for 6 h gains 3,333.
 		// Without synced time, only a flat Money/1000 is paid after 1 h. The day-long case has no
-		// separate tier there: its "d.hh" form pays the same Money/1000.
+		// separate tier there: the days before the dot of its "d.hh" form pay the same Money/1000.
 		if (AndroidManager.Instance.NetWorkAutoTime)
 		{
 			if (words[0].Length > 2)
@@ -1743,20 +1744,20 @@ public class TouchManager : MonoBehaviour
 				MomentMessagePopObj.SendMessage("SetText", "비접속 보상 " + string.Format("{0}", (GameVar.Money / 350).ToString("n0")) + "원");
 				GameVar.Money += GameVar.Money / 350;
 			}
-			// The fixed "MM/dd/yyyy h:mm:ss tt" layout written here is what the DateTime.Parse at
-			// the top reads on the next launch.
-			PlayerPrefs.SetString("end_time", DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt"));
+			// The fixed "MM/dd/yyyy h:mm:ss tt" layout, in the invariant culture whatever the
+			// device's locale, is what the DateTime.Parse at the top reads on the next launch.
+			PlayerPrefs.SetString("end_time", DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		else
 		{
-			if (words[0].Length > 2 || int.Parse(words[0]) >= 1)
+			if (int.Parse(words[0].Split('.')[0]) >= 1)
 			{
 				SoundManager.GetInstance.PlaySound("wear");
 				MomentMessagePopObj.SetActive(true);
 				MomentMessagePopObj.SendMessage("SetText", "비접속 보상 " + string.Format("{0}", (GameVar.Money / 1000).ToString("n0")) + "원");
 				GameVar.Money += GameVar.Money / 1000;
 			}
-			PlayerPrefs.SetString("end_time", DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt"));
+			PlayerPrefs.SetString("end_time", DateTime.Now.ToString("MM/dd/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
 		}
 	}
 }

@@ -33,6 +33,13 @@ public class ShopAndPartsTests
 			p.Do("wait 3", "send ItemScroll install");
 			Assert.Equal(2, GameVar.GOLD_ITEM);
 			Assert.Equal("골드 부스터 1개 획득", p.Alert());
+			// The server answers a reward's confirmation with a failure: nothing is granted.
+			var answer = IgaworksUnityAOS.IgaworksUnityPluginAOS.OnDidGiveRewardItemRequestResult;
+			IgaworksUnityAOS.IgaworksUnityPluginAOS.OnDidGiveRewardItemRequestResult = null;
+			IgaworksUnityAOS.IgaworksUnityPluginAOS.OnGetRewardInfo("offer9", "offer 9", "3", "cv9", "reward9");
+			answer(false, "reward9");
+			IgaworksUnityAOS.IgaworksUnityPluginAOS.OnDidGiveRewardItemRequestResult = answer;
+			Assert.Equal(2, GameVar.GOLD_ITEM);
 			Assert.Contains("[TnkAd] popupAdList \"골드부스터 충전소\"", p.Do("send ItemScroll install01"));
 			Assert.Equal("추천하기", p.Get<Text>("commandation_btn_txt").text);
 			Assert.Empty(Host.Errors);

@@ -35,6 +35,10 @@ public class StreetTests
 			p.Do("send GrimPop yes");
 			Assert.Equal(700000000000 - GameVar.price_1th, GameVar.Money);
 			Assert.False(GameVar.GIRL_LEFT01);
+			// Closed with no instead, the refusal refunds as well.
+			p.Do("wait 3", "send StreetManager casting", "send GrimPop no");
+			Assert.Equal(700000000000 - GameVar.price_1th, GameVar.Money);
+			Assert.False(p.Find("GrimPop").activeSelf);
 
 			GameVar.GIRL_FRONT_FACE_ITEM[0] = 1;
 			GameVar.PLACE = 2;

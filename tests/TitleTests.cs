@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -13,7 +14,7 @@ public class TitleTests
 	public static string Prefs(params string[] lines) { return Play.PrefsFile(lines.Concat(new[] { "int\tfirst_game\t1" }).ToArray()); }
 
 	/// <summary>The end_time entry GameManager.Exit writes, that long ago.</summary>
-	static string Away(TimeSpan ago) { return "string\tend_time\t" + (DateTime.Now - ago).ToString("MM/dd/yyyy h:mm:ss tt"); }
+	static string Away(TimeSpan ago) { return "string\tend_time\t" + (DateTime.Now - ago).ToString("MM/dd/yyyy h:mm:ss tt", CultureInfo.InvariantCulture); }
 
 	[Fact]
 	public void TitlePulsesItsPromptAndTouchLoadsTheSaveIntoLifeScene()
@@ -132,8 +133,12 @@ public class TitleTests
 			// The app sent to the background and back: GameManager and TouchManager each end, then start, the Igaworks session.
 			Assert.Equal(new[] { "endSession", "endSession", "startSession", "startSession" },
 				p.Do("pause", "resume").Split('\n').Where(l => l.StartsWith("[Igaworks] ")).Select(l => l.Substring(11)));
-			// The scenes of the template these buttons came from are not in this game: Unity logs each and stays.
-			p.Do("send GameManager LobbyGo", "send GameManager Replay", "send GameManager MainGo");
+			// The scenes of the template these buttons came from are not in this game: Unity logs each and stays. Each ends a pause first.
+			foreach (string go in new[] { "LobbyGo", "Replay", "MainGo" })
+			{
+				p.Do("send GameManager Pause", "send GameManager " + go);
+				Assert.True(Time.timeScale == 1f, go);
+			}
 			Assert.Equal(new[] { "mainlobby", "AdventurePlayScene", "IntroScene" }, Host.Errors.Select(e => e.Split('\'')[1]));
 			Assert.Equal("LifeScene", Host.CurrentScene);
 			Host.Errors.Clear();
@@ -190,7 +195,7 @@ public class TitleTests
 		// (time away in minutes, automatic time, Money afterwards)
 		var cases = new[] {
 			Tuple.Create(30, true, 7000000L), Tuple.Create(65, true, 7000000L + 20000), Tuple.Create(10 * 60 + 5, true, 7000000L + 28000), Tuple.Create(25 * 60, true, 7000000L + 35000),
-			Tuple.Create(30, false, 7000000L), Tuple.Create(65, false, 7000000L + 7000), Tuple.Create(25 * 60, false, 7000000L + 7000) };
+			Tuple.Create(30, false, 7000000L), Tuple.Create(65, false, 7000000L + 7000), Tuple.Create(25 * 60, false, 7000000L + 7000), Tuple.Create(-30, false, 7000000L) };
 		foreach (var c in cases)
 			using (Play p = Back(TimeSpan.FromMinutes(c.Item1), c.Item2))
 			{
@@ -198,6 +203,15 @@ public class TitleTests
 				Assert.Equal(c.Item3 == 7000000 ? null : "비접속 보상 " + (c.Item3 - 7000000).ToString("n0") + "원", p.Alert());
 				Assert.Empty(Host.Errors);
 			}
+
+		// A device in a day-first locale reads the end_time as it was written.
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			using (Play p = Back(TimeSpan.FromMinutes(65))) Assert.Equal(7000000L + 20000, GameVar.Money);
+		}
+		finally { CultureInfo.CurrentCulture = culture; }
 
 		// A fresh install has no end_time: nothing is paid, nothing thrown, and end_time is written for the next start.
 		using (Play p = Back(null))
@@ -212,6 +226,8 @@ public class TitleTests
 	public void FirstLaunchTellsTheStoryOnceThenNamesTheGroup()
 	{
 		string prefs = Play.PrefsFile("string\tMoney\t5000000");
+		// Quitting before the group is named tells the story again on the next launch.
+		using (Play p = Play.Life(prefs)) p.Do("send StoryManager Next", "send GameManager Exit", "wait 0.1");
 		using (Play p = Play.Life(prefs))
 		{
 			Text voice = p.Get<Text>("VoicePop/txt");

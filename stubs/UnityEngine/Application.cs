@@ -27,6 +27,7 @@ namespace UnityEngine
 	{
 		static readonly List<Touch> touches = new List<Touch>();
 		static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> heldLastFrame = new HashSet<KeyCode>();
 
 		public static int touchCount { get { return touches.Count; } }
 
@@ -34,18 +35,28 @@ namespace UnityEngine
 
 		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
 
+		/// <summary>Held in this frame and not in the one before.</summary>
+		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key) && !heldLastFrame.Contains(key); }
+
 		/// <summary>A finger put down at that screen point during the next frame.</summary>
 		public static void AddTouch(Vector2 position) { touches.Add(new Touch { position = position, phase = TouchPhase.Began }); }
 
 		/// <summary>The key held during the next frame.</summary>
 		public static void HoldKey(KeyCode key) { keys.Add(key); }
 
-		internal static void EndFrame() { Clear(); }
+		internal static void EndFrame()
+		{
+			heldLastFrame.Clear();
+			heldLastFrame.UnionWith(keys);
+			touches.Clear();
+			keys.Clear();
+		}
 
 		internal static void Clear()
 		{
 			touches.Clear();
 			keys.Clear();
+			heldLastFrame.Clear();
 		}
 	}
 
