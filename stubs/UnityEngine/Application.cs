@@ -54,8 +54,7 @@ namespace UnityEngine
 
 		internal static void Clear()
 		{
-			touches.Clear();
-			keys.Clear();
+			EndFrame();
 			heldLastFrame.Clear();
 		}
 	}
