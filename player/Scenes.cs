@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The game's scenes, each built from the first commit's own classes, as the scene files of the
+/// The game's scenes, each built from the game's own classes, as the scene files of the
 /// Unity project would hold them. The art is missing: sprites and textures are blank placeholders.
 /// </summary>
 public static partial class Scenes

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 13–20: selecting a member (her dress-up panel) and the seven shops, with the try-on and the checks.</summary>
+/// <summary>Selecting a member (her dress-up panel) and the seven shops, with the try-on and the checks.</summary>
 public class DressUpTests
 {
 	const string Rich = "string\tMoney\t5000000000000";

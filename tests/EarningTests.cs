@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 7–12 on LifeScene's earning page: taps, auto earn, boosters, upgrades, unlocking lines, coin throttling.</summary>
+/// <summary>LifeScene's earning page: taps, auto earn, boosters, upgrades, unlocking lines, coin throttling.</summary>
 public class EarningTests
 {
 	static Play Life(params string[] prefs) { return Play.Life(TitleTests.Prefs(prefs)); }

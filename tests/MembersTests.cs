@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 21–24: the last outfit restored at start, allowance requests, the phone call-back, smile and dance.</summary>
+/// <summary>The last outfit restored at start, allowance requests, the phone call-back, smile and dance.</summary>
 public class MembersTests
 {
 	static string Give(Play p) { return p.Get<Text>("GivePop/txt").text; }

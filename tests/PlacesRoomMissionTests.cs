@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 25–29: places, treasures, the jewel room, the street deal and the missions, played in LifeScene.</summary>
+/// <summary>Places, treasures, the jewel room, the street deal and the missions, played in LifeScene.</summary>
 public class PlacesRoomMissionTests
 {
 	static readonly string[] Five = { "int\tGIRL_NUMBER\t5", "int\tGIRL_FRONT\t1", "int\tGIRL_LEFT01\t1", "int\tGIRL_RIGHT01\t1",

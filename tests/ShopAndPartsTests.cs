@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 30 (the item shop), 31 (UIManager's buttons and the interstitial), 34 (the small popups) and 35 (the small parts), in LifeScene as a user runs them.</summary>
+/// <summary>The item shop, UIManager's buttons and the interstitial, the small popups and the small parts, in LifeScene as a user runs them.</summary>
 public class ShopAndPartsTests
 {
 	static string Prefs(params string[] more)

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 32 (the street's buildings) and 33 (the broadcast), entered from LifeScene as a user would.</summary>
+/// <summary>The street's buildings and the broadcast, entered from LifeScene as a user would.</summary>
 public class StreetTests
 {
 	static Play Street(params string[] prefs)

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1–6: the title, the saved game, saving, exit, the offline reward and the intro story.</summary>
+/// <summary>The title, the saved game, saving, exit, the offline reward and the intro story.</summary>
 public class TitleTests
 {
 	/// <summary>A PlayerPrefs file whose story has been seen, with the given entries.</summary>
