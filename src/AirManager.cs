@@ -52,23 +52,23 @@ public class AirManager : MonoBehaviour {
 		SoundManager.GetInstance.PlaySound("complete");
 		
 		yield return new WaitForSeconds(1f);
-		((Text)Count.transform.GetComponent<Text>()).text = "On Air 4";
+		Count.transform.GetComponent<Text>().text = "On Air 4";
 		SoundManager.GetInstance.PlaySound("complete");
 		
 		yield return new WaitForSeconds(1f);
-		((Text)Count.transform.GetComponent<Text>()).text = "On Air 3";
+		Count.transform.GetComponent<Text>().text = "On Air 3";
 		SoundManager.GetInstance.PlaySound("complete");
 		
 		yield return new WaitForSeconds(0.7f);
-		((Text)Count.transform.GetComponent<Text>()).text = "On Air 2";
+		Count.transform.GetComponent<Text>().text = "On Air 2";
 		SoundManager.GetInstance.PlaySound("complete");
 		
 		yield return new WaitForSeconds(0.6f);
-		((Text)Count.transform.GetComponent<Text>()).text = "On Air 1";
+		Count.transform.GetComponent<Text>().text = "On Air 1";
 		SoundManager.GetInstance.PlaySound("complete");
 		
 		yield return new WaitForSeconds(0.5f);
-		((Text)Count.transform.GetComponent<Text>()).text = "Start!";
+		Count.transform.GetComponent<Text>().text = "Start!";
 		SoundManager.GetInstance.PlaySound("go");		
 		
 		yield return new WaitForSeconds(0.5f);

@@ -839,18 +839,18 @@ public class CtrMissionScroll : MonoBehaviour
         {
             if (GameVar.GIRL_FRONT && GameVar.GIRL_LEFT01 && GameVar.GIRL_RIGHT01 && GameVar.GIRL_LEFT02 && GameVar.GIRL_RIGHT02)
             {
-                int num = 0;
+                int owned = 0;
                 // Only row 1 of the front member's swimsuit table is checked, and all 10 columns
                 // must be 1. The table needs at least 10 columns in that row.
                 for (int i = 0; i < 10; i++)
                 {
                     if (GameVar.GIRL_FRONT_BIKINI_ITEM[1, i] == 1)
                     {
-                        num++;
+                        owned++;
                     }
                 }
                 
-                if(num == 10){
+                if(owned == 10){
                     StartCoroutine("love");
                     GameVar.MISSION14 = true;
                     RefreshInfo();

@@ -22,13 +22,13 @@ public class CtrlCamZoomMove : MonoBehaviour
 	{
 
 		if(boolmax)
-			GrowBoss();
+			GrowZoom();
 		else
-			ShrinkBoss();
+			ShrinkZoom();
 
 	}
 
-	private void GrowBoss()
+	private void GrowZoom()
 	{
 		if(currentvalue >= valueMax)
 		{
@@ -45,7 +45,7 @@ public class CtrlCamZoomMove : MonoBehaviour
 
 	}
 	
-	private void ShrinkBoss()
+	private void ShrinkZoom()
 	{
 
 		if(currentvalue <= valueMin)

@@ -308,7 +308,7 @@ public class TouchManager : MonoBehaviour
 	{
 		while (true)
 		{
-			yield return new WaitForSeconds(4.05f - (float)GameVar.AUTO_LEVEL * 0.05f);
+			yield return new WaitForSeconds(4.05f - GameVar.AUTO_LEVEL * 0.05f);
 			TouchLogic();
 		}
 	}
@@ -579,7 +579,7 @@ public class TouchManager : MonoBehaviour
 				RaycastHit2D raycastHit2D = Physics2D.Raycast(MainCamera.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);
 				if (!OnEarning && !GameVar.OnSelectiong && !Back.activeSelf && !OnRoom && !GameVar.GIVEPOP && !GameVar.NOTICEPOP)
 				{
-					if ((bool)raycastHit2D.transform && raycastHit2D.transform.gameObject.name.Length > 4 && raycastHit2D.transform.gameObject.name.Substring(0, 4).Equals("Rana"))
+					if (raycastHit2D.transform && raycastHit2D.transform.gameObject.name.Length > 4 && raycastHit2D.transform.gameObject.name.Substring(0, 4).Equals("Rana"))
 					{
 						GirlSound();
 						GameVar.OnSelectiong = true;
@@ -727,19 +727,19 @@ public class TouchManager : MonoBehaviour
 		aPos.y = aTr.localPosition.y;
 		aPos.z = aTr.localPosition.z;
 		aTr.localPosition = aPos;
-		float num = Screen.height;
-		float num2 = Screen.width;
-		float num3 = 640f * (num2 / num);
-		num3 -= 960f;
+		float realscreenH = Screen.height;
+		float realscreenW = Screen.width;
+		float acalScreenWd = 640f * (realscreenW / realscreenH);
+		acalScreenWd -= 960f;
 		aPos = aTr.localPosition;
 		if (aLeft)
 		{
-			aPos.x -= num3 / 2f;
+			aPos.x -= acalScreenWd / 2f;
 			aTr.localPosition = aPos;
 		}
 		else
 		{
-			aPos.x += num3 / 2f;
+			aPos.x += acalScreenWd / 2f;
 			aTr.localPosition = aPos;
 		}
 	}
