@@ -15,7 +15,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// Set at each preview start. True means the bikini layer was already visible, so TimeToPreWear
     /// restores only its texture. False means the layer was hidden and must be hidden again.
     /// </summary>
-    bool BE_HAIR;
+    bool BE_BIKINI;
 
     public GameObject SelectPop;
     public GameObject MomentMessagePopObj;
@@ -24,7 +24,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// Name of the bikini texture to put back after a preview. "Non" is loaded from the Resources
     /// root and any other name from Resources/Bikini.
     /// </summary>
-    string current_hair_name = string.Empty;
+    string current_bikini_name = string.Empty;
 
     /// <summary>
     /// Pending purchase, set when the confirm popup opens and read by yes(). sort is the category
@@ -85,7 +85,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
         // Reads material 0 of the selected girl's bikini, the same slot that previews and
         // purchases write to.
-        current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+        current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// </summary>
     void OnEnable()
     {
-        BE_HAIR = false;
+        BE_BIKINI = false;
 
         // Clears any leftover preview flag so the buttons accept input as soon as the screen
         // opens.
@@ -128,7 +128,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
         // In Unity the first OnEnable runs before Start, so on the first opening Start fills this
         // name again right after. On later openings it stays empty until a preview records one.
-        current_hair_name = string.Empty;
+        current_bikini_name = string.Empty;
 
         for (int i = 0; i < 10; i++)
         {
@@ -482,11 +482,11 @@ public class CtrBikiniScroll : MonoBehaviour {
             SoundManager.GetInstance.PlaySound("wear", false);
 
             // When the bikini layer is hidden, the layer is shown, top and bottom are hidden, and
-            // BE_HAIR = false tells TimeToPreWear to undo all three. When the layer is already
+            // BE_BIKINI = false tells TimeToPreWear to undo all three. When the layer is already
             // shown, only its current texture name is kept for the restore.
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -494,9 +494,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             // The path is "Bikini/7 underwear <category>_<item>", so category 1, item 4 loads
@@ -617,7 +617,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -625,9 +625,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             t = Resources.Load("Bikini/7 underwear 2_" + i) as Texture;
@@ -744,7 +744,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -752,9 +752,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             t = Resources.Load("Bikini/7 underwear 3_" + i) as Texture;
@@ -871,7 +871,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -879,9 +879,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             t = Resources.Load("Bikini/7 underwear 4_" + i) as Texture;
@@ -998,7 +998,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -1006,9 +1006,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             t = Resources.Load("Bikini/7 underwear 5_" + i) as Texture;
@@ -1125,7 +1125,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             if (GameVar.t_SelectedGirl.FindChild("bikini").gameObject.activeSelf == false)
             {
-                BE_HAIR = false;
+                BE_BIKINI = false;
 
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(true);
                 GameVar.t_SelectedGirl.FindChild("top").gameObject.SetActive(false);
@@ -1133,9 +1133,9 @@ public class CtrBikiniScroll : MonoBehaviour {
             }
             else
             {
-                BE_HAIR = true;
+                BE_BIKINI = true;
 
-                current_hair_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
+                current_bikini_name = GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture.name;
             }
 
             t = Resources.Load("Bikini/7 underwear 6_" + i) as Texture;
@@ -1480,9 +1480,9 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// <summary>
     /// Runs three seconds after a preview starts, clears ING_PRE and puts back what was shown
     /// before. WaitForSeconds follows Time.timeScale, so a paused or slowed game stretches the
-    /// preview. BE_HAIR picks the branch. False means the bikini layer was hidden when the preview
+    /// preview. BE_BIKINI picks the branch. False means the bikini layer was hidden when the preview
     /// began, so it is hidden again and top and bottom come back. True means only the texture is
-    /// restored from current_hair_name.
+    /// restored from current_bikini_name.
     /// </summary>
     IEnumerator TimeToPreWear()
     {
@@ -1490,7 +1490,7 @@ public class CtrBikiniScroll : MonoBehaviour {
 
         GameVar.ING_PRE = false;
 
-        if (this.BE_HAIR == false)
+        if (this.BE_BIKINI == false)
         {
             //Wear cloth
             GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(false);
@@ -1501,10 +1501,10 @@ public class CtrBikiniScroll : MonoBehaviour {
         {
             //Wear bikini
 
-            if (current_hair_name.Equals("Non"))
+            if (current_bikini_name.Equals("Non"))
                 t = Resources.Load("Non") as Texture;
             else
-                t = Resources.Load("Bikini/" + current_hair_name) as Texture;
+                t = Resources.Load("Bikini/" + current_bikini_name) as Texture;
 
             GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture = t;
         }
@@ -1513,7 +1513,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// <summary>
     /// Deactivating this GameObject stops a pending TimeToPreWear coroutine, so a preview still
     /// running at that point is undone here instead. ING_PRE is cleared so the flag does not stay
-    /// set after the screen closes. BE_HAIR picks the branch, as in TimeToPreWear.
+    /// set after the screen closes. BE_BIKINI picks the branch, as in TimeToPreWear.
     /// </summary>
     void OnDisable()
     {
@@ -1521,7 +1521,7 @@ public class CtrBikiniScroll : MonoBehaviour {
         {
             GameVar.ING_PRE = false;
 
-            if (this.BE_HAIR == false)
+            if (this.BE_BIKINI == false)
             {
                 //Wear cloth
                 GameVar.t_SelectedGirl.FindChild("bikini").gameObject.SetActive(false);
@@ -1532,10 +1532,10 @@ public class CtrBikiniScroll : MonoBehaviour {
 
             //Wear bikini
 
-            if (current_hair_name.Equals("Non"))
+            if (current_bikini_name.Equals("Non"))
                 t = Resources.Load("Non") as Texture;
             else
-                t = Resources.Load("Bikini/" + current_hair_name) as Texture;
+                t = Resources.Load("Bikini/" + current_bikini_name) as Texture;
 
             GameVar.t_SelectedGirl.FindChild("bikini").renderer.materials[0].mainTexture = t;
         }

@@ -18,7 +18,7 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// restored when the try-on ends. False means the bottom object was hidden, so it is hidden
 	/// again.
 	/// </summary>
-	bool BE_HAIR;
+	bool BE_BOTTOM;
 
 	public GameObject SelectPop;
 	public GameObject MomentMessagePopObj;
@@ -26,7 +26,7 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// Name of the bottom texture to put back after a try-on. Before a timed try-on ends,
 	/// TimeToPreWear and OnDisable both rebuild a resource path from it.
 	/// </summary>
-	string current_hair_name = string.Empty;
+	string current_bottom_name = string.Empty;
 	/// <summary>
 	/// Category (1 to 10) and row (1 to 10) that a topNN_btn call saw last, waiting for the
 	/// purchase confirmation in yes(). Both are 1-based; every use subtracts one.
@@ -118,7 +118,7 @@ public class CtrBottomScroll : MonoBehaviour {
 		// Unity calls OnEnable before Start on the first activation, so this value replaces the
 		// empty string that OnEnable set. The character must already have a "bottom" child with a
 		// material and texture here.
-		current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+		current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 	}
 
 	/// <summary>
@@ -156,9 +156,9 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// </summary>
 	void OnEnable()
 	{
-		BE_HAIR = false;
+		BE_BOTTOM = false;
 		GameVar.ING_PRE = false;
-		current_hair_name = string.Empty;
+		current_bottom_name = string.Empty;
 
 		// Every row is first reset to "not owned", with the try-on button shown and the label
 		// "구매". The loops below then mark the owned rows. Without this reset, labels from a
@@ -605,13 +605,13 @@ public class CtrBottomScroll : MonoBehaviour {
 			// back.
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			// The resource path is "Bottom/6_clothes_bottom_<category>_<row>". For example,
@@ -714,13 +714,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_2_" + i) as Texture;
@@ -820,13 +820,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_3_" + i) as Texture;
@@ -926,13 +926,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_4_" + i) as Texture;
@@ -1032,13 +1032,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_5_" + i) as Texture;
@@ -1138,13 +1138,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_6_" + i) as Texture;
@@ -1244,13 +1244,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_7_" + i) as Texture;
@@ -1350,13 +1350,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_8_" + i) as Texture;
@@ -1456,13 +1456,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 			
 			t = Resources.Load("Bottom/6_clothes_bottom_9_" + i) as Texture;
@@ -1562,13 +1562,13 @@ public class CtrBottomScroll : MonoBehaviour {
 
 			if (!GameVar.t_SelectedGirl.FindChild("bottom").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_BOTTOM = false;
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(true);
 			}
 			else
 			{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
+				BE_BOTTOM = true;
+				current_bottom_name = GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Bottom/6_clothes_bottom_10_" + i) as Texture;
@@ -2048,7 +2048,7 @@ public class CtrBottomScroll : MonoBehaviour {
 		yield return new WaitForSeconds(3.0f);
 		GameVar.ING_PRE = false;
 
-		if (!BE_HAIR)
+		if (!BE_BOTTOM)
 		{
 			GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(false);
 		}
@@ -2056,10 +2056,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		{
 			// The name "Non" loads from the Resources root instead of the Bottom folder. Every
 			// other name is looked up under "Bottom/".
-			if(current_hair_name.Equals("Non"))
+			if(current_bottom_name.Equals("Non"))
 				t = Resources.Load("Non") as Texture;
 			else
-				t = Resources.Load("Bottom/" + current_hair_name) as Texture;
+				t = Resources.Load("Bottom/" + current_bottom_name) as Texture;
 			
 			GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture = t;
 		}
@@ -2076,16 +2076,16 @@ public class CtrBottomScroll : MonoBehaviour {
 		{
 			GameVar.ING_PRE = false;
 			
-			if (!BE_HAIR)
+			if (!BE_BOTTOM)
 			{
 				GameVar.t_SelectedGirl.FindChild("bottom").gameObject.SetActive(false);
 				return;
 			}
 			
-			if(current_hair_name.Equals("Non"))
+			if(current_bottom_name.Equals("Non"))
 				t = Resources.Load("Non") as Texture;
 			else
-				t = Resources.Load("Bottom/" + current_hair_name) as Texture;
+				t = Resources.Load("Bottom/" + current_bottom_name) as Texture;
 			
 			GameVar.t_SelectedGirl.FindChild("bottom").renderer.materials[0].mainTexture = t;
 		}

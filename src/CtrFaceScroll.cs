@@ -21,8 +21,8 @@ public class CtrFaceScroll : MonoBehaviour {
 	public GameObject MomentMessagePopObj;
 	
 	Texture t;
-	bool BE_HAIR = false;
-	string current_hair_name = string.Empty;
+	bool BE_FACE = false;
+	string current_face_name = string.Empty;
 	/// <summary>
 	/// Item number (1-based) awaiting purchase confirmation, kept until yes runs.
 	/// </summary>
@@ -33,7 +33,7 @@ public class CtrFaceScroll : MonoBehaviour {
 		{
 			top01_item[i].transform.FindChild("price_txt").GetComponent<Text>().text = Literal(top01_price[i]);
 		}
-		current_hair_name = GameVar.t_SelectedGirl.FindChild("face").renderer.materials [0].mainTexture.name;
+		current_face_name = GameVar.t_SelectedGirl.FindChild("face").renderer.materials [0].mainTexture.name;
 	}
 	
 	/// <summary>
@@ -71,9 +71,9 @@ public class CtrFaceScroll : MonoBehaviour {
 	/// state is cleared because this screen may reopen with another character.
 	/// </summary>
 	void OnEnable(){
-		BE_HAIR = false;
+		BE_FACE = false;
 		GameVar.ING_PRE = false;
-		current_hair_name = string.Empty;
+		current_face_name = string.Empty;
 		for (int i = 0; i < 12; i++) {
 			top01_item [i].transform.FindChild ("pre_button").gameObject.SetActive (true);
 			top01_item [i].transform.FindChild ("buy_button").FindChild ("txt").GetComponent<Text> ().text = "구매";
@@ -202,11 +202,11 @@ public class CtrFaceScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound ("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("face").gameObject.activeSelf)
 			{
-				BE_HAIR = false;
+				BE_FACE = false;
 				GameVar.t_SelectedGirl.FindChild("face").gameObject.SetActive(true);
 			}else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("face").renderer.materials [0].mainTexture.name;
+				BE_FACE = true;
+				current_face_name = GameVar.t_SelectedGirl.FindChild("face").renderer.materials [0].mainTexture.name;
 			}
 			// Textures load from Resources as "Face/4 face_" plus the item number.
 			t = Resources.Load ("Face/4 face_" + i) as Texture;
@@ -302,20 +302,20 @@ public class CtrFaceScroll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The restore depends on BE_HAIR and current_hair_name set when the try-on began.
+	/// The restore depends on BE_FACE and current_face_name set when the try-on began.
 	/// </summary>
 	IEnumerator TimeToPreWear()
 	{
 		yield return new WaitForSeconds (3.0f);
 		GameVar.ING_PRE = false;
-		if (!BE_HAIR) {
+		if (!BE_FACE) {
 				GameVar.t_SelectedGirl.FindChild ("face").gameObject.SetActive (false);
 		} else {
 				// "Non" loads from the Resources root rather than the Face folder.
-				if (current_hair_name.Equals ("Non")) {
+				if (current_face_name.Equals ("Non")) {
 						t = Resources.Load ("Non") as Texture;
 				} else {
-						t = Resources.Load ("Face/" + current_hair_name) as Texture;
+						t = Resources.Load ("Face/" + current_face_name) as Texture;
 				}
 				GameVar.t_SelectedGirl.FindChild ("face").renderer.materials [0].mainTexture = t;
 		}
@@ -328,14 +328,14 @@ public class CtrFaceScroll : MonoBehaviour {
 	void OnDisable(){
 		if (GameVar.ING_PRE) {
 			GameVar.ING_PRE = false;
-			if (!BE_HAIR) {
+			if (!BE_FACE) {
 				GameVar.t_SelectedGirl.FindChild ("face").gameObject.SetActive (false);
 				return;
 			}
-			if (current_hair_name.Equals ("Non")) {
+			if (current_face_name.Equals ("Non")) {
 				t = Resources.Load ("Non") as Texture;
 			} else {
-				t = Resources.Load ("Face/" + current_hair_name) as Texture;
+				t = Resources.Load ("Face/" + current_face_name) as Texture;
 			}
 			GameVar.t_SelectedGirl.FindChild ("face").renderer.materials [0].mainTexture = t;
 		}

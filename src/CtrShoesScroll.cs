@@ -8,10 +8,10 @@ public class CtrShoesScroll : MonoBehaviour {
 	/// Holds the texture loaded last, whether for a try-on, a wear or a restore.
 	/// </summary>
 	private Texture t;
-	// 이전에 입었던 hair가 shoes object가 disable 상태 일 경우
-	private bool BE_HAIR = false;
-	//현재 착용중인 hair 아이템 이름
-	private string current_hair_name = string.Empty;
+	// 입어보기 전에 shoes object가 enable 상태였는지
+	private bool BE_SHOES = false;
+	//현재 착용중인 shoes 아이템 이름
+	private string current_shoes_name = string.Empty;
 
 	//구매싸인 팝업 조절용 변수
 	private int sort = 1;
@@ -103,7 +103,7 @@ public class CtrShoesScroll : MonoBehaviour {
 		// Unity runs Start after the first OnEnable, so this value is not wiped by OnEnable's
 		// reset on the first activation. It requires a "shoes" child whose first material has a
 		// mainTexture.
-		current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+		current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 	}
 
 	// 숫자의 자리수를 체크해서 각각의 단위로 변환
@@ -140,9 +140,9 @@ public class CtrShoesScroll : MonoBehaviour {
 	private void OnEnable(){
 		// Resets try-on state on every open. A try-on cut short by closing was already restored in
 		// OnDisable.
-		BE_HAIR = false;
+		BE_SHOES = false;
 		GameVar.ING_PRE = false;
-		current_hair_name = string.Empty;
+		current_shoes_name = string.Empty;
 
 		// Every row is first reset to unowned because the same panel serves all five poses.
 		// Without this, "내것" marks from the previous pose would remain.
@@ -460,15 +460,15 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			// If the shoes are hidden, they are shown for the try-on and hidden again afterwards
-			// (BE_HAIR false). If they are visible, the current texture name is kept so it can be
+			// (BE_SHOES false). If they are visible, the current texture name is kept so it can be
 			// put back.
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			// Example: range 1, item 4 loads "Shoes/8 shoes_1_4". Resources.Load returns null for
@@ -572,12 +572,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_2_" + i) as Texture;
@@ -678,12 +678,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_3_" + i) as Texture;
@@ -784,12 +784,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_4_" + i) as Texture;
@@ -890,12 +890,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_5_" + i) as Texture;
@@ -996,12 +996,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_6_" + i) as Texture;
@@ -1102,12 +1102,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_7_" + i) as Texture;
@@ -1208,12 +1208,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_8_" + i) as Texture;
@@ -1314,12 +1314,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_9_" + i) as Texture;
@@ -1420,12 +1420,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_10_" + i) as Texture;
@@ -1526,12 +1526,12 @@ public class CtrShoesScroll : MonoBehaviour {
 			GameVar.ING_PRE = true;
 			SoundManager.GetInstance.PlaySound("wear", false);
 			if(!GameVar.t_SelectedGirl.FindChild("shoes").gameObject.activeSelf){
-				BE_HAIR = false;
+				BE_SHOES = false;
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(true);
 			}
 			else{
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
+				BE_SHOES = true;
+				current_shoes_name = GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Shoes/8 shoes_11_" + i) as Texture;
@@ -1670,7 +1670,7 @@ public class CtrShoesScroll : MonoBehaviour {
 	// 아이템을 착용하는 함수
 	private void Wear_Item01(int i){
 		// Puts range 1, item i on the character. It runs both for owned pairs and right after a
-		// purchase, so it never charges or records ownership itself. It leaves ING_PRE and BE_HAIR
+		// purchase, so it never charges or records ownership itself. It leaves ING_PRE and BE_SHOES
 		// alone.
 		EffectLoader.GetInstance.SpawnEffect("change_bomb", GameVar.t_SelectedGirl.FindChild("shoes").position);
 		SoundManager.GetInstance.PlaySound("wear", false);
@@ -1920,17 +1920,17 @@ public class CtrShoesScroll : MonoBehaviour {
 		// buttons after a try-on.
 		GameVar.ING_PRE = false;
 		// The shoes object was hidden before the try-on, so hiding it again is the whole restore.
-		if(!BE_HAIR){
+		if(!BE_SHOES){
 			GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(false);
 		}
 		else{
 			// The name was read from the texture on the material before the try-on. "Non" sits at
 			// the Resources root; any other name is loaded from Shoes/.
-			if(current_hair_name.Equals("Non")){
+			if(current_shoes_name.Equals("Non")){
 				t = Resources.Load("Non") as Texture;
 			}
 			else{
-				t = Resources.Load("Shoes/" + current_hair_name) as Texture;
+				t = Resources.Load("Shoes/" + current_shoes_name) as Texture;
 			}
 			GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture = t;
 		}
@@ -1944,19 +1944,19 @@ public class CtrShoesScroll : MonoBehaviour {
 		// Acts only while a try-on is pending. An ordinary close leaves the worn shoes untouched.
 		if(GameVar.ING_PRE){
 			GameVar.ING_PRE = false;
-			// BE_HAIR false means the shoes object was hidden before the try-on, so it is hidden
+			// BE_SHOES false means the shoes object was hidden before the try-on, so it is hidden
 			// again and no texture is reloaded.
-			if(!BE_HAIR){
+			if(!BE_SHOES){
 				GameVar.t_SelectedGirl.FindChild("shoes").gameObject.SetActive(false);
 				return;
 			}
 			// "Non" is loaded from the Resources root. Every other saved name is looked up under
 			// Shoes/, so it must match a file name in that folder.
-			if(current_hair_name.Equals("Non")){
+			if(current_shoes_name.Equals("Non")){
 				t = Resources.Load("Non") as Texture;
 			}
 			else{
-				t = Resources.Load("Shoes/" + current_hair_name) as Texture;
+				t = Resources.Load("Shoes/" + current_shoes_name) as Texture;
 			}
 			GameVar.t_SelectedGirl.FindChild("shoes").renderer.materials[0].mainTexture = t;
 		}

@@ -5,12 +5,12 @@ using UnityEngine.UI;
 public class CtrSocksScroll : MonoBehaviour {
 
 	private Texture t;
-	private string current_hair_name = string.Empty;
+	private string current_socks_name = string.Empty;
 	/// <summary>
 	/// True when the socks slot already showed a texture at the start of a try-on. It tells the
-	/// restore whether to put back current_hair_name or hide the slot.
+	/// restore whether to put back current_socks_name or hide the slot.
 	/// </summary>
-	private bool BE_HAIR = false;
+	private bool BE_SOCKS = false;
 	public GameObject SelectPop;
 	public GameObject MomentMessagePopObj;
 	
@@ -89,7 +89,7 @@ public class CtrSocksScroll : MonoBehaviour {
 		
 		// Reads the socks texture now on the selected character. OnEnable clears this again, so it
 		// only matters until the screen is first enabled.
-		current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+		current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 	}
 
 	/// <summary>
@@ -126,13 +126,13 @@ public class CtrSocksScroll : MonoBehaviour {
 	/// selected character would remain.
 	/// </summary>
 	void OnEnable() {
-		BE_HAIR = false;
+		BE_SOCKS = false;
 		// Clears any try-on flag left over from an earlier session, so buttons are not blocked on
 		// open.
 		GameVar.ING_PRE = false;
 		// Clears the remembered texture name, so a later restore only uses a name captured by a
 		// new try-on.
-		current_hair_name = string.Empty;
+		current_socks_name = string.Empty;
 
 		for(int i = 0; i < 10; i++) {
 			top01_item[i].transform.FindChild("pre_button").gameObject.SetActive(true);
@@ -602,11 +602,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			// it is shown for the preview and hidden again afterwards. If it was showing a
 			// texture, that texture's name is saved for the restore.
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 	
 			// Texture names follow "9-leg_<row>_<item>", with both numbers 1-based. Resources.Load
@@ -707,11 +707,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_2_" + i) as Texture;
@@ -810,11 +810,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_3_" + i) as Texture;
@@ -913,11 +913,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_4_" + i) as Texture;
@@ -1016,11 +1016,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 				
 			t = Resources.Load("Socks/9-leg_5_" + i) as Texture;
@@ -1119,11 +1119,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_6_" + i) as Texture;
@@ -1222,11 +1222,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_7_" + i) as Texture;
@@ -1325,11 +1325,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_8_" + i) as Texture;
@@ -1428,11 +1428,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_9_" + i) as Texture;
@@ -1531,11 +1531,11 @@ public class CtrSocksScroll : MonoBehaviour {
 			SoundManager.GetInstance.PlaySound("wear");
 
 			if(!GameVar.t_SelectedGirl.FindChild("socks").gameObject.activeSelf) {
-				BE_HAIR = false;
+				BE_SOCKS = false;
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(true);
 			}else {
-				BE_HAIR = true;
-				current_hair_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
+				BE_SOCKS = true;
+				current_socks_name = GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture.name;
 			}
 
 			t = Resources.Load("Socks/9-leg_10_" + i) as Texture;
@@ -1920,18 +1920,18 @@ public class CtrSocksScroll : MonoBehaviour {
 		yield return new WaitForSeconds(3.0f);
 
 		GameVar.ING_PRE = false;
-		// BE_HAIR records whether the socks object was already visible when the try-on began. If
+		// BE_SOCKS records whether the socks object was already visible when the try-on began. If
 		// it was not, the object is simply hidden again.
-		if(!BE_HAIR) {
+		if(!BE_SOCKS) {
 			GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(false);
 		}else {
 			// "Non" is loaded from the Resources root, while every other name is looked up under
 			// the Socks folder. A remembered name must therefore match one of those two places for
 			// the restore to find it.
-			if(current_hair_name.Equals("Non")) {
+			if(current_socks_name.Equals("Non")) {
 				t = Resources.Load("Non") as Texture;
 			}else {
-				t = Resources.Load("Socks/" + current_hair_name) as Texture;
+				t = Resources.Load("Socks/" + current_socks_name) as Texture;
 			}
 			GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture = t;
 		}
@@ -1948,13 +1948,13 @@ public class CtrSocksScroll : MonoBehaviour {
 		if(GameVar.ING_PRE) {
 			GameVar.ING_PRE = false;
 			
-			if(!BE_HAIR) {
+			if(!BE_SOCKS) {
 				GameVar.t_SelectedGirl.FindChild("socks").gameObject.SetActive(false);
 			}else {
-				if(current_hair_name.Equals("Non")) {
+				if(current_socks_name.Equals("Non")) {
 					t = Resources.Load("Non") as Texture;
 				}else {
-					t = Resources.Load("Socks/" + current_hair_name) as Texture;
+					t = Resources.Load("Socks/" + current_socks_name) as Texture;
 				}
 				GameVar.t_SelectedGirl.FindChild("socks").renderer.materials[0].mainTexture = t;
 			}
