@@ -95,7 +95,7 @@ public class AirManager : MonoBehaviour {
 		
 		// Random start point in the 20-name rival list; Random.Range with ints excludes the upper
 		// bound, giving 0 to 19.
-		index = Random.Range(0,20);
+		index = Random.Range(0,team.Length);
 		
 		// 랭킹 떠야징~
 		GetRank();
@@ -314,16 +314,15 @@ public class AirManager : MonoBehaviour {
 	/// </summary>
 	private string GetGirlGroupName()
 	{
-		string temp = string.Empty;
-		temp = team[index];
+		string rival_name = team[index];
 		
 		index++;
 		
-		// Wraps exactly at 20, so team must hold exactly 20 names.
-		if(index == 20)
+		// Wraps at the end of team.
+		if(index == team.Length)
 			index = 0;
 		
-		return temp;
+		return rival_name;
 	}
 	
 	public void x() {

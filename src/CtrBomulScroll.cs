@@ -131,7 +131,7 @@ public class CtrBomulScroll : MonoBehaviour
    {
        // The cap is checked before money, so a full collection reports the limit even when the
        // player can't afford the item. BOMUL_NUM is the next free slot in GameVar.bomul.
-       if(GameVar.BOMUL_NUM < 60)
+       if(GameVar.BOMUL_NUM < GameVar.bomul.Length)
        {
 			if(GameVar.Money >= GameVar.price01[i])
 			{

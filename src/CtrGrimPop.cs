@@ -233,8 +233,8 @@ public class CtrGrimPop : MonoBehaviour
 	}
 	string GetBomul()
 	{
-		string GetString = string.Empty;
-		string [] tempArray={"브론드스타","실버스타","골드스타",
+		string bomul_name;
+		string [] bomul_names={"브론드스타","실버스타","골드스타",
 			"브론드우승컵","실버우승컵","골드우승컵",
 			"그린비치쥬얼리","레드다이아몬드","아스로루비","트라이앵글캐럿",
 			"희귀생명체 무","희귀생명체 파프리카","희귀생명체 포도",	"희귀생명체 딸기",
@@ -242,9 +242,9 @@ public class CtrGrimPop : MonoBehaviour
 
 		// Unity's integer Random.Range excludes the upper bound, so 0..17 covers all 18 names. The
 		// name is stored in BOMUL_NAME for the later sale check.
-		GetString =tempArray[Random.Range(0, 18)];
-		GameVar.BOMUL_NAME=GetString;
-		return GetString;
+		bomul_name =bomul_names[Random.Range(0, bomul_names.Length)];
+		GameVar.BOMUL_NAME=bomul_name;
+		return bomul_name;
 	}
 
 	public void yes(){

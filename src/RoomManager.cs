@@ -17,8 +17,8 @@ public class RoomManager : MonoBehaviour {
 	private GameObject JewarlyPref;
 	public Transform RoomSpawn;
 
-	private int start;
-    private int m;
+	private int spawned;
+    private int total;
 	
 	public List<GameObject> Jewarly = new List<GameObject> ();
 	private Vector3[] coin_pos = new Vector3[] {new Vector3(2.0f, -1.0f, 0.0f), new Vector3(8.0f, -1.0f, 0.0f), new Vector3(5.0f, -1.0f, 0.0f),
@@ -40,8 +40,8 @@ public class RoomManager : MonoBehaviour {
 	void OnEnable () {
 
         START = true;
-        m = GameVar.BOMUL_NUM;
-        start = 0;
+        total = GameVar.BOMUL_NUM;
+        spawned = 0;
 
 		if (GameVar.BOMUL_NUM > 0) 
 		{
@@ -70,23 +70,23 @@ public class RoomManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Spawns one jewel per call until m jewels exist; later calls do nothing until OnDisable
+	/// Spawns one jewel per call until total jewels exist; later calls do nothing until OnDisable
 	/// cancels the repeat.
 	/// </summary>
 	void ShootJewarly () {
 
-		if (start < m) {
+		if (spawned < total) {
 			
 			// GameVar.bomul must hold at least BOMUL_NUM names, each matching a prefab name in
 			// Jewarly; an unmatched name gives Instantiate a null original.
-			JewarlyPref = Instantiate(GetGameObject(GameVar.bomul[start]), v_tpPoint, Quaternion.identity) as GameObject;
+			JewarlyPref = Instantiate(GetGameObject(GameVar.bomul[spawned]), v_tpPoint, Quaternion.identity) as GameObject;
 			JewarlyPref.transform.parent = RoomSpawn;
 			// Each jewel is pushed along one of the seven preset directions scaled by 1000, e.g.
 			// (8, -1, 0) becomes a force of (8000, -1000); Random.Range's upper bound is
 			// exclusive, so 0..6 covers the whole array.
-			JewarlyPref.rigidbody2D.AddForce(coin_pos[Random.Range(0, 7)] * 1000);
+			JewarlyPref.rigidbody2D.AddForce(coin_pos[Random.Range(0, coin_pos.Length)] * 1000);
 
-			start++;
+			spawned++;
 		}
 	}
 

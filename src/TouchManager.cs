@@ -155,7 +155,7 @@ public class TouchManager : MonoBehaviour
 
 	private tk2dTextMesh sangin_time;
 
-	private int s;
+	private int roll;
 
 	private Transform aTr;
 
@@ -202,7 +202,7 @@ public class TouchManager : MonoBehaviour
 
 	private Color clicked_color = new Color(0f, 258f, 128f, 255f);
 
-	private int bc = 15;
+	private int sangin_seconds = 15;
 
 	private bool aLeft = true;
 
@@ -238,9 +238,9 @@ public class TouchManager : MonoBehaviour
 
 	private float time = 60f;
 
-	private int sg;
+	private int asking_girl;
 
-	private DateTime Time01;
+	private DateTime last_end_time;
 
     private void Start()
     {
@@ -322,8 +322,8 @@ public class TouchManager : MonoBehaviour
 		while (true)
 		{
 			yield return new WaitForSeconds(60f);
-			s = UnityEngine.Random.Range(1, 100);
-			if (s > 75)
+			roll = UnityEngine.Random.Range(1, 100);
+			if (roll > 75)
 			{
 				SoundManager.GetInstance.PlaySound("hello");
 				NoticePop.SetActive(true);
@@ -340,13 +340,13 @@ public class TouchManager : MonoBehaviour
 	/// </summary>
 	private void bomul_count()
 	{
-		bc--;
-		sangin_time.text = string.Empty + bc;
-		if (bc == 0)
+		sangin_seconds--;
+		sangin_time.text = string.Empty + sangin_seconds;
+		if (sangin_seconds == 0)
 		{
 			GameVar.SANGIN_COUNTER = false;
 			GameVar.BOMUL_NAME = string.Empty;
-			bc = 15;
+			sangin_seconds = 15;
 			sangin.SetActive(false);
 		}
 	}
@@ -363,8 +363,7 @@ public class TouchManager : MonoBehaviour
 			interstitial.Show();
 		}
 		money_txt.text = string.Empty + GameVar.Money.ToString("n0");
-		Vector3 position = t_up.position;
-		if (position.y > 680f)
+		if (t_up.position.y > 680f)
 		{
 			return;
 		}
@@ -376,7 +375,7 @@ public class TouchManager : MonoBehaviour
 
 	/// <summary>
 	/// The Girls order here is front, left01, right01, left02, right02, and the SetTouchGirls and
-	/// sg numbering follow the same order. A phone icon is shown only for a slot within GIRL_NUMBER
+	/// asking_girl numbering follow the same order. A phone icon is shown only for a slot within GIRL_NUMBER
 	/// whose member is absent. Dance wins over smile, since the dance branch requires smile as
 	/// well.
 	/// </summary>
@@ -428,9 +427,9 @@ public class TouchManager : MonoBehaviour
 	/// <summary>
 	/// Shows only the tapped member and her profile, with her current annoyance percentage.
 	/// </summary>
-	private void SetTouchGirls(string s)
+	private void SetTouchGirls(string girl_name)
 	{
-		if (s.Equals("Rana_front"))
+		if (girl_name.Equals("Rana_front"))
 		{
 			Girls[0].SetActive(true);
 			Girls[1].SetActive(false);
@@ -444,7 +443,7 @@ public class TouchManager : MonoBehaviour
 			Profile_Left02.SetActive(false);
 			Profile_Right02.SetActive(false);
 		}
-		else if (s.Equals("Rana_left01"))
+		else if (girl_name.Equals("Rana_left01"))
 		{
 			Girls[0].SetActive(false);
 			Girls[1].SetActive(true);
@@ -458,7 +457,7 @@ public class TouchManager : MonoBehaviour
 			Profile_Left02.SetActive(false);
 			Profile_Right02.SetActive(false);
 		}
-		else if (s.Equals("Rana_right01"))
+		else if (girl_name.Equals("Rana_right01"))
 		{
 			Girls[0].SetActive(false);
 			Girls[1].SetActive(false);
@@ -472,7 +471,7 @@ public class TouchManager : MonoBehaviour
 			Profile_Left02.SetActive(false);
 			Profile_Right02.SetActive(false);
 		}
-		else if (s.Equals("Rana_left02"))
+		else if (girl_name.Equals("Rana_left02"))
 		{
 			Girls[0].SetActive(false);
 			Girls[1].SetActive(false);
@@ -486,7 +485,7 @@ public class TouchManager : MonoBehaviour
 			Profile_Left02.transform.FindChild("txt").GetComponent<Text>().text = "짜증지수 " + GameVar.GIRL_LEFT02_JISU + "%";
 			Profile_Right02.SetActive(false);
 		}
-		else if (s.Equals("Rana_right02"))
+		else if (girl_name.Equals("Rana_right02"))
 		{
 			Girls[0].SetActive(false);
 			Girls[1].SetActive(false);
@@ -576,14 +575,14 @@ public class TouchManager : MonoBehaviour
 			Touch touch = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began)
 			{
-				RaycastHit2D raycastHit2D = Physics2D.Raycast(MainCamera.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);
+				RaycastHit2D hit = Physics2D.Raycast(MainCamera.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);
 				if (!OnEarning && !GameVar.OnSelectiong && !Back.activeSelf && !OnRoom && !GameVar.GIVEPOP && !GameVar.NOTICEPOP)
 				{
-					if (raycastHit2D.transform && raycastHit2D.transform.gameObject.name.Length > 4 && raycastHit2D.transform.gameObject.name.Substring(0, 4).Equals("Rana"))
+					if (hit.transform && hit.transform.gameObject.name.Length > 4 && hit.transform.gameObject.name.Substring(0, 4).Equals("Rana"))
 					{
 						GirlSound();
 						GameVar.OnSelectiong = true;
-						GameVar.t_SelectedGirl = raycastHit2D.transform;
+						GameVar.t_SelectedGirl = hit.transform;
 						SetCustomScrolls();
 						custom_ui("1");
 						CustimUI.SetActive(true);
@@ -884,9 +883,9 @@ public class TouchManager : MonoBehaviour
 					if (adjust01 <= 0)
 					{
 						CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin, v_tpPoint01, Quaternion.identity);
-						// coin_pos holds seven fixed launch directions. Random.Range(0, 7) picks
+						// coin_pos holds seven fixed launch directions. Random.Range(0, coin_pos.Length) picks
 						// one of them, since the int upper bound is exclusive.
-						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 						adjust01 = 3;
 					}
 					else
@@ -897,7 +896,7 @@ public class TouchManager : MonoBehaviour
 				else
 				{
 					CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin, v_tpPoint01, Quaternion.identity);
-					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 				}
 			}
 			if (GameVar.TONGRO_02)
@@ -907,7 +906,7 @@ public class TouchManager : MonoBehaviour
 					if (adjust02 <= 0)
 					{
 						CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin01, v_tpPoint02, Quaternion.identity);
-						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 						adjust02 = 3;
 					}
 					else
@@ -918,7 +917,7 @@ public class TouchManager : MonoBehaviour
 				else
 				{
 					CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin01, v_tpPoint02, Quaternion.identity);
-					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 				}
 			}
 			if (GameVar.TONGRO_03)
@@ -928,7 +927,7 @@ public class TouchManager : MonoBehaviour
 					if (adjust03 <= 0)
 					{
 						CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin02, v_tpPoint03, Quaternion.identity);
-						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 						adjust03 = 3;
 					}
 					else
@@ -939,7 +938,7 @@ public class TouchManager : MonoBehaviour
 				else
 				{
 					CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin02, v_tpPoint03, Quaternion.identity);
-					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 				}
 			}
 			if (GameVar.TONGRO_04)
@@ -949,7 +948,7 @@ public class TouchManager : MonoBehaviour
 					if (adjust04 <= 0)
 					{
 						CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin03, v_tpPoint04, Quaternion.identity);
-						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+						CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 						adjust04 = 3;
 					}
 					else
@@ -960,7 +959,7 @@ public class TouchManager : MonoBehaviour
 				else
 				{
 					CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin03, v_tpPoint04, Quaternion.identity);
-					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 				}
 			}
 			// This early return only skips the fifth coin effect. The money for this tap was
@@ -974,7 +973,7 @@ public class TouchManager : MonoBehaviour
 				if (adjust05 <= 0)
 				{
 					CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin04, v_tpPoint05, Quaternion.identity);
-					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+					CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 					adjust05 = 3;
 				}
 				else
@@ -985,7 +984,7 @@ public class TouchManager : MonoBehaviour
 			else
 			{
 				CoinPref = (GameObject)UnityEngine.Object.Instantiate(Coin04, v_tpPoint05, Quaternion.identity);
-				CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, 7)] * 1000f);
+				CoinPref.GetComponent<Rigidbody2D>().AddForce(coin_pos[UnityEngine.Random.Range(0, coin_pos.Length)] * 1000f);
 			}
 		}
 	}
@@ -1213,7 +1212,7 @@ public class TouchManager : MonoBehaviour
 
 	/// <summary>
 	/// Refusing. For a call-back (`who` set) this only shows a message and clears `who`. For an
-	/// allowance request, the member in sg gains jisu_plus (26) annoyance. The fourth refusal
+	/// allowance request, the member in asking_girl gains jisu_plus (26) annoyance. The fourth refusal
 	/// reaches 104, which is 100 or more, so the member leaves: the level resets to 0, the member's
 	/// flag turns off, and SetGirls shows the phone in her place.
 	/// </summary>
@@ -1228,7 +1227,7 @@ public class TouchManager : MonoBehaviour
 			who = string.Empty;
 			return;
 		}
-		switch (sg)
+		switch (asking_girl)
 		{
 		case 1:
 			GameVar.GIRL_FRONT_JISU += jisu_plus;
@@ -1313,7 +1312,7 @@ public class TouchManager : MonoBehaviour
 	/// is pending, and the popup and price appear only after the 4.5 s ring sound. `who` is set
 	/// before the wait, so give_yes and give_no know this is a call-back.
 	/// </summary>
-	private IEnumerator ring(string w)
+	private IEnumerator ring(string member)
 	{
 		if (!OnEarning)
 		{
@@ -1321,7 +1320,7 @@ public class TouchManager : MonoBehaviour
 			{
 				SoundManager.GetInstance.PlaySound("ring");
 				RINGING = true;
-				who = w;
+				who = member;
 				yield return new WaitForSeconds(4.5f);
 				GivePop.SetActive(true);
 				// A call-back costs ten times the allowance for the same tier. Example: with only
@@ -1445,17 +1444,17 @@ public class TouchManager : MonoBehaviour
 			{
 				continue;
 			}
-			int range_max = UnityEngine.Random.Range(1, 6);
-			switch (range_max)
+			int member = UnityEngine.Random.Range(1, 6);
+			switch (member)
 			{
 			case 1:
 				if (GameVar.GIRL_FRONT)
 				{
 					GivePop.SetActive(true);
 					SoundManager.GetInstance.PlaySound("yongdonjo");
-					// sg records which member asked, in the order front, left01, right01, left02,
+					// asking_girl records which member asked, in the order front, left01, right01, left02,
 					// right02. give_no reads it to decide whose annoyance level rises.
-					sg = 1;
+					asking_girl = 1;
 					// The price follows how many TONGRO tiers are unlocked in order. If the flags
 					// are out of sequence, no branch matches and the previous result_claim_price
 					// stays.
@@ -1496,7 +1495,7 @@ public class TouchManager : MonoBehaviour
 				{
 					GivePop.SetActive(true);
 					SoundManager.GetInstance.PlaySound("yongdonjo");
-					sg = 2;
+					asking_girl = 2;
 					if (GameVar.TONGRO_01 && !GameVar.TONGRO_02 && !GameVar.TONGRO_03 && !GameVar.TONGRO_04 && !GameVar.TONGRO_05)
 					{
 						result_claim_price = claim_price01;
@@ -1534,7 +1533,7 @@ public class TouchManager : MonoBehaviour
 				{
 					GivePop.SetActive(true);
 					SoundManager.GetInstance.PlaySound("yongdonjo");
-					sg = 3;
+					asking_girl = 3;
 					if (GameVar.TONGRO_01 && !GameVar.TONGRO_02 && !GameVar.TONGRO_03 && !GameVar.TONGRO_04 && !GameVar.TONGRO_05)
 					{
 						result_claim_price = claim_price01;
@@ -1572,7 +1571,7 @@ public class TouchManager : MonoBehaviour
 				{
 					GivePop.SetActive(true);
 					SoundManager.GetInstance.PlaySound("yongdonjo");
-					sg = 4;
+					asking_girl = 4;
 					if (GameVar.TONGRO_01 && !GameVar.TONGRO_02 && !GameVar.TONGRO_03 && !GameVar.TONGRO_04 && !GameVar.TONGRO_05)
 					{
 						result_claim_price = claim_price01;
@@ -1610,7 +1609,7 @@ public class TouchManager : MonoBehaviour
 				{
 					GivePop.SetActive(true);
 					SoundManager.GetInstance.PlaySound("yongdonjo");
-					sg = 5;
+					asking_girl = 5;
 					if (GameVar.TONGRO_01 && !GameVar.TONGRO_02 && !GameVar.TONGRO_03 && !GameVar.TONGRO_04 && !GameVar.TONGRO_05)
 					{
 						result_claim_price = claim_price01;
@@ -1702,13 +1701,12 @@ public class TouchManager : MonoBehaviour
 	private IEnumerator CheckNoneConectingTimeReward()
 	{
 		yield return new WaitForSeconds(0.25f);
-		string gap = string.Empty;
 		// A fresh install has no end_time yet; that counts as no time away.
-		Time01 = PlayerPrefs.HasKey("end_time") ? DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.InvariantCulture) : DateTime.Now;
+		last_end_time = PlayerPrefs.HasKey("end_time") ? DateTime.Parse(PlayerPrefs.GetString("end_time"), System.Globalization.CultureInfo.InvariantCulture) : DateTime.Now;
 		// TimeSpan.ToString gives "hh:mm:ss", or "d.hh:mm:ss" once a day has passed. words[0] is
 		// therefore the hour count, or "days.hours" when it is longer than two characters.
 		// Example: 1 day 3 h gives "1.03:00:00".
-		gap = (DateTime.Now - Time01).ToString();
+		string gap = (DateTime.Now - last_end_time).ToString();
 		string[] words = gap.Split(':');
 		// With network-synced device time the tiers are 1 h, 5 h, 10 h and a full day, each paying
 		// Money/350, /300, /250 and /200. Example: Money 1,000,000 away for 6 h gains 3,333.
