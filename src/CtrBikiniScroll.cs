@@ -34,7 +34,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// <summary>
     /// Item number of the pending purchase, 1-based, so 1 to 10.
     /// </summary>
-    int i = 1;
+    int item_no = 1;
 
     /// <summary>
     /// Ten prices per category, indexed by item number minus one. Each list must stay as long as
@@ -372,7 +372,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     /// <summary>
     /// Buy handler for the first category. i is the 1-based item number, so index i - 1 is used
     /// against the 10-entry arrays. An owned item is worn at once with no charge. Otherwise the
-    /// confirm popup opens and the choice is held in sort and this.i for yes() to read.
+    /// confirm popup opens and the choice is held in sort and item_no for yes() to read.
     /// </summary>
     public void top01_btn(int i)
     {
@@ -402,9 +402,9 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    // The parameter i hides the field, so this.i is needed to keep the item number
+                    // item_no keeps the item number
                     // for yes().
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -416,7 +416,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -428,7 +428,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -440,7 +440,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -452,7 +452,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -539,7 +539,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 2;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -551,7 +551,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 2;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -563,7 +563,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 2;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -575,7 +575,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 2;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -587,7 +587,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 2;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -666,7 +666,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 3;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -678,7 +678,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 3;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -690,7 +690,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 3;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -702,7 +702,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 3;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -714,7 +714,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 3;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -793,7 +793,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 4;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -805,7 +805,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 4;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -817,7 +817,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 4;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -829,7 +829,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 4;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -841,7 +841,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 4;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -920,7 +920,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 5;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -932,7 +932,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 5;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -944,7 +944,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 5;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -956,7 +956,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 5;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -968,7 +968,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 5;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -1047,7 +1047,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 6;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1059,7 +1059,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 6;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1071,7 +1071,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 6;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1083,7 +1083,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 6;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
             else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1095,7 +1095,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 6;
-                    this.i = i;
+                    this.item_no = i;
                 }
             }
         }
@@ -1150,7 +1150,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     }
 
     /// <summary>
-    /// Called once the confirm popup is accepted. It reads the sort (1 to 6) and i (1 to 10) stored
+    /// Called once the confirm popup is accepted. It reads the sort (1 to 6) and item_no (1 to 10) stored
     /// by the button that opened the popup. Money is checked and deducted before Wear_Item and
     /// SaveData run, so nothing is worn or marked owned when the balance is short. A price equal to
     /// the balance is accepted and leaves exactly zero.
@@ -1159,13 +1159,13 @@ public class CtrBikiniScroll : MonoBehaviour {
     {
         if (sort == 1)
         {
-            if (GameVar.Money >= top01_price[i - 1])
+            if (GameVar.Money >= top01_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top01_price[i - 1];
+                GameVar.Money = GameVar.Money - top01_price[item_no - 1];
 
                 // Wear_Item sets the row label and the last-worn record, but ownership itself is
                 // written only by SaveData right after it.
-                Wear_Item01(i);
+                Wear_Item01(item_no);
 
                 SaveData();
             }
@@ -1176,11 +1176,11 @@ public class CtrBikiniScroll : MonoBehaviour {
         }
         else if (sort == 2)
         {
-            if (GameVar.Money >= top02_price[i - 1])
+            if (GameVar.Money >= top02_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top02_price[i - 1];
+                GameVar.Money = GameVar.Money - top02_price[item_no - 1];
 
-                Wear_Item02(i);
+                Wear_Item02(item_no);
 
                 SaveData();
             }
@@ -1191,11 +1191,11 @@ public class CtrBikiniScroll : MonoBehaviour {
         }
         else if (sort == 3)
         {
-            if (GameVar.Money >= top03_price[i - 1])
+            if (GameVar.Money >= top03_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top03_price[i - 1];
+                GameVar.Money = GameVar.Money - top03_price[item_no - 1];
 
-                Wear_Item03(i);
+                Wear_Item03(item_no);
 
                 SaveData();
             }
@@ -1206,11 +1206,11 @@ public class CtrBikiniScroll : MonoBehaviour {
         }
         else if (sort == 4)
         {
-            if (GameVar.Money >= top04_price[i - 1])
+            if (GameVar.Money >= top04_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top04_price[i - 1];
+                GameVar.Money = GameVar.Money - top04_price[item_no - 1];
 
-                Wear_Item04(i);
+                Wear_Item04(item_no);
 
                 SaveData();
             }
@@ -1221,11 +1221,11 @@ public class CtrBikiniScroll : MonoBehaviour {
         }
         else if (sort == 5)
         {
-            if (GameVar.Money >= top05_price[i - 1])
+            if (GameVar.Money >= top05_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top05_price[i - 1];
+                GameVar.Money = GameVar.Money - top05_price[item_no - 1];
 
-                Wear_Item05(i);
+                Wear_Item05(item_no);
 
                 SaveData();
             }
@@ -1236,11 +1236,11 @@ public class CtrBikiniScroll : MonoBehaviour {
         }
         else if (sort == 6)
         {
-            if (GameVar.Money >= top06_price[i - 1])
+            if (GameVar.Money >= top06_price[item_no - 1])
             {
-                GameVar.Money = GameVar.Money - top06_price[i - 1];
+                GameVar.Money = GameVar.Money - top06_price[item_no - 1];
 
-                Wear_Item06(i);
+                Wear_Item06(item_no);
 
                 SaveData();
             }
@@ -1252,7 +1252,7 @@ public class CtrBikiniScroll : MonoBehaviour {
     }
 
     /// <summary>
-    /// Declining needs no cleanup, since sort and i are overwritten the next time a buy button
+    /// Declining needs no cleanup, since sort and item_no are overwritten the next time a buy button
     /// opens the popup.
     /// </summary>
     public void no()
@@ -1425,21 +1425,21 @@ public class CtrBikiniScroll : MonoBehaviour {
     }
 
     /// <summary>
-    /// Marks the pending purchase as owned for the selected girl at row sort - 1, column i - 1.
-    /// Example: sort 3 and i 7 set [2, 6]. A girl name outside the five listed writes nothing.
+    /// Marks the pending purchase as owned for the selected girl at row sort - 1, column item_no - 1.
+    /// Example: sort 3 and item_no 7 set [2, 6]. A girl name outside the five listed writes nothing.
     /// </summary>
     void SaveData()
     {
         if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front"))
-            GameVar.GIRL_FRONT_BIKINI_ITEM[sort - 1, i - 1] = 1;
+            GameVar.GIRL_FRONT_BIKINI_ITEM[sort - 1, item_no - 1] = 1;
         else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
-            GameVar.GIRL_RIGHT01_BIKINI_ITEM[sort - 1, i - 1] = 1;
+            GameVar.GIRL_RIGHT01_BIKINI_ITEM[sort - 1, item_no - 1] = 1;
         else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
-            GameVar.GIRL_RIGHT02_BIKINI_ITEM[sort - 1, i - 1] = 1;
+            GameVar.GIRL_RIGHT02_BIKINI_ITEM[sort - 1, item_no - 1] = 1;
         else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
-            GameVar.GIRL_LEFT01_BIKINI_ITEM[sort - 1, i - 1] = 1;
+            GameVar.GIRL_LEFT01_BIKINI_ITEM[sort - 1, item_no - 1] = 1;
         else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
-            GameVar.GIRL_LEFT02_BIKINI_ITEM[sort - 1, i - 1] = 1;
+            GameVar.GIRL_LEFT02_BIKINI_ITEM[sort - 1, item_no - 1] = 1;
     }
 
     /// <summary>

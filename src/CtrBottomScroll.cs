@@ -33,10 +33,10 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// </summary>
 	int sort = 1;
 	/// <summary>
-	/// This field is separate from the loop and parameter variables also called i. The topNN_btn
-	/// methods write it with this.i, and yes() and SaveData read it.
+	/// Row of the pending purchase. The topNN_btn
+	/// methods write it, and yes() and SaveData read it.
 	/// </summary>
-	int i = 1;
+	int item_no = 1;
 
 	/// <summary>
 	/// Prices are indexed by row minus one, and each array lines up with the topNN_item array of
@@ -519,11 +519,11 @@ public class CtrBottomScroll : MonoBehaviour {
 					// renaming this class has to be matched here.
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
-					// sort and this.i must be set on this path, because yes() uses them to choose
+					// sort and item_no must be set on this path, because yes() uses them to choose
 					// the price array and the row, and SaveData uses them to choose the table
 					// cell.
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -536,7 +536,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -549,7 +549,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -562,7 +562,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -575,7 +575,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -643,7 +643,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -656,7 +656,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -669,7 +669,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -682,7 +682,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -695,7 +695,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -749,7 +749,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -762,7 +762,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -775,7 +775,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -788,7 +788,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -801,7 +801,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -855,7 +855,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -868,7 +868,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -881,7 +881,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -894,7 +894,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -907,7 +907,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -961,7 +961,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -974,7 +974,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -987,7 +987,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1000,7 +1000,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1013,7 +1013,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1067,7 +1067,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1080,7 +1080,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1093,7 +1093,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1106,7 +1106,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1119,7 +1119,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1173,7 +1173,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1186,7 +1186,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1199,7 +1199,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1212,7 +1212,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1225,7 +1225,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1279,7 +1279,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1292,7 +1292,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1305,7 +1305,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1318,7 +1318,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1331,7 +1331,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1385,7 +1385,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1398,7 +1398,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1411,7 +1411,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1424,7 +1424,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1437,7 +1437,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1491,7 +1491,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1504,7 +1504,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1517,7 +1517,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1530,7 +1530,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1543,7 +1543,7 @@ public class CtrBottomScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrBottomScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1582,7 +1582,7 @@ public class CtrBottomScroll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called when the purchase is confirmed, using the category in sort and the row in i. If money
+	/// Called when the purchase is confirmed, using the category in sort and the row in item_no. If money
 	/// is enough, the price is deducted, the item is worn and ownership is saved. Otherwise an
 	/// alert is shown and nothing changes. A balance exactly equal to the price is enough.
 	/// </summary>
@@ -1590,13 +1590,13 @@ public class CtrBottomScroll : MonoBehaviour {
 	{
 		if (sort == 1)
 		{
-			if (GameVar.Money >= top01_price[i - 1])
+			if (GameVar.Money >= top01_price[item_no - 1])
 			{
 				// The deduction comes before Wear_Item and SaveData, in the same call, so the
 				// balance and the ownership change together.
-				GameVar.Money -= top01_price[i - 1];
-				Wear_Item01(i);
-				// SaveData uses the fields sort and i, not a parameter. They must not change
+				GameVar.Money -= top01_price[item_no - 1];
+				Wear_Item01(item_no);
+				// SaveData uses the fields sort and item_no, not a parameter. They must not change
 				// between the popup opening and this call.
 				SaveData();
 			}
@@ -1607,10 +1607,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 2)
 		{
-			if (GameVar.Money >= top02_price[i - 1])
+			if (GameVar.Money >= top02_price[item_no - 1])
 			{
-				GameVar.Money -= top02_price[i - 1];
-				Wear_Item02(i);
+				GameVar.Money -= top02_price[item_no - 1];
+				Wear_Item02(item_no);
 				SaveData();
 			}
 			else
@@ -1620,10 +1620,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 3)
 		{
-			if (GameVar.Money >= top03_price[i - 1])
+			if (GameVar.Money >= top03_price[item_no - 1])
 			{
-				GameVar.Money -= top03_price[i - 1];
-				Wear_Item03(i);
+				GameVar.Money -= top03_price[item_no - 1];
+				Wear_Item03(item_no);
 				SaveData();
 			}
 			else
@@ -1633,10 +1633,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 4)
 		{
-			if (GameVar.Money >= top04_price[i - 1])
+			if (GameVar.Money >= top04_price[item_no - 1])
 			{
-				GameVar.Money -= top04_price[i - 1];
-				Wear_Item04(i);
+				GameVar.Money -= top04_price[item_no - 1];
+				Wear_Item04(item_no);
 				SaveData();
 			}
 			else
@@ -1646,10 +1646,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 5)
 		{
-			if (GameVar.Money >= top05_price[i - 1])
+			if (GameVar.Money >= top05_price[item_no - 1])
 			{
-				GameVar.Money -= top05_price[i - 1];
-				Wear_Item05(i);
+				GameVar.Money -= top05_price[item_no - 1];
+				Wear_Item05(item_no);
 				SaveData();
 			}
 			else
@@ -1659,10 +1659,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 6)
 		{
-			if (GameVar.Money >= top06_price[i - 1])
+			if (GameVar.Money >= top06_price[item_no - 1])
 			{
-				GameVar.Money -= top06_price[i - 1];
-				Wear_Item06(i);
+				GameVar.Money -= top06_price[item_no - 1];
+				Wear_Item06(item_no);
 				SaveData();
 			}
 			else
@@ -1672,10 +1672,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 7)
 		{
-			if (GameVar.Money >= top07_price[i - 1])
+			if (GameVar.Money >= top07_price[item_no - 1])
 			{
-				GameVar.Money -= top07_price[i - 1];
-				Wear_Item07(i);
+				GameVar.Money -= top07_price[item_no - 1];
+				Wear_Item07(item_no);
 				SaveData();
 			}
 			else
@@ -1685,10 +1685,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 8)
 		{
-			if (GameVar.Money >= top08_price[i - 1])
+			if (GameVar.Money >= top08_price[item_no - 1])
 			{
-				GameVar.Money -= top08_price[i - 1];
-				Wear_Item08(i);
+				GameVar.Money -= top08_price[item_no - 1];
+				Wear_Item08(item_no);
 				SaveData();
 			}
 			else
@@ -1698,10 +1698,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 9)
 		{
-			if (GameVar.Money >= top09_price[i - 1])
+			if (GameVar.Money >= top09_price[item_no - 1])
 			{
-				GameVar.Money -= top09_price[i - 1];
-				Wear_Item09(i);
+				GameVar.Money -= top09_price[item_no - 1];
+				Wear_Item09(item_no);
 				SaveData();
 			}
 			else
@@ -1711,10 +1711,10 @@ public class CtrBottomScroll : MonoBehaviour {
 		}
 		else if (sort == 10)
 		{
-			if (GameVar.Money >= top10_price[i - 1])
+			if (GameVar.Money >= top10_price[item_no - 1])
 			{
-				GameVar.Money -= top10_price[i - 1];
-				Wear_Item10(i);
+				GameVar.Money -= top10_price[item_no - 1];
+				Wear_Item10(item_no);
 				SaveData();
 			}
 			else
@@ -1978,30 +1978,30 @@ public class CtrBottomScroll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Marks [sort-1, i-1] as owned in the table of the current pose. Ownership is per pose, so
+	/// Marks [sort-1, item_no-1] as owned in the table of the current pose. Ownership is per pose, so
 	/// buying in one pose does not unlock the item in the others.
 	/// </summary>
 	void SaveData()
 	{
 		if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front"))
 		{
-			GameVar.GIRL_FRONT_BOTTOM_ITEM[sort - 1, i - 1] = 1;
+			GameVar.GIRL_FRONT_BOTTOM_ITEM[sort - 1, item_no - 1] = 1;
 		}
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
 		{
-			GameVar.GIRL_RIGHT01_BOTTOM_ITEM[sort - 1, i - 1] = 1;
+			GameVar.GIRL_RIGHT01_BOTTOM_ITEM[sort - 1, item_no - 1] = 1;
 		}
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
 		{
-			GameVar.GIRL_RIGHT02_BOTTOM_ITEM[sort - 1, i - 1] = 1;
+			GameVar.GIRL_RIGHT02_BOTTOM_ITEM[sort - 1, item_no - 1] = 1;
 		}
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
 		{
-			GameVar.GIRL_LEFT01_BOTTOM_ITEM[sort - 1, i - 1] = 1;
+			GameVar.GIRL_LEFT01_BOTTOM_ITEM[sort - 1, item_no - 1] = 1;
 		}
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
 		{
-			GameVar.GIRL_LEFT02_BOTTOM_ITEM[sort - 1, i - 1] = 1;
+			GameVar.GIRL_LEFT02_BOTTOM_ITEM[sort - 1, item_no - 1] = 1;
 		}
 	}
 

@@ -26,7 +26,7 @@ public class CtrFaceScroll : MonoBehaviour {
 	/// <summary>
 	/// Item number (1-based) awaiting purchase confirmation, kept until yes runs.
 	/// </summary>
-	int i = 1;
+	int item_no = 1;
 	void Start()
 	{
 		for(int i = 0 ; i<12 ; i++)
@@ -141,7 +141,7 @@ public class CtrFaceScroll : MonoBehaviour {
 					SelectPop.SetActive(true);
 					SelectPop.SendMessage("SetHost","CtrFaceScroll");
 					SelectPop.SendMessage("SetText","선택한 아이템을 구매하겠습니까?");
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
 					if (GameVar.GIRL_RIGHT01_FACE_ITEM [i-1] == 1) {
@@ -150,7 +150,7 @@ public class CtrFaceScroll : MonoBehaviour {
 						SelectPop.SetActive(true);
 						SelectPop.SendMessage("SetHost","CtrFaceScroll");
 						SelectPop.SendMessage("SetText","선택한 아이템을 구매하겠습니까?");
-						this.i = i;
+						this.item_no = i;
 					}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
 					if (GameVar.GIRL_RIGHT02_FACE_ITEM [i-1] == 1) {
@@ -159,7 +159,7 @@ public class CtrFaceScroll : MonoBehaviour {
 						SelectPop.SetActive(true);
 						SelectPop.SendMessage("SetHost","CtrFaceScroll");
 						SelectPop.SendMessage("SetText","선택한 아이템을 구매하겠습니까?");
-						this.i = i;
+						this.item_no = i;
 					}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
 					if (GameVar.GIRL_LEFT01_FACE_ITEM [i-1] == 1) {
@@ -168,7 +168,7 @@ public class CtrFaceScroll : MonoBehaviour {
 						SelectPop.SetActive(true);
 						SelectPop.SendMessage("SetHost","CtrFaceScroll");
 						SelectPop.SendMessage("SetText","선택한 아이템을 구매하겠습니까?");
-						this.i = i;
+						this.item_no = i;
 					}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
 					if (GameVar.GIRL_LEFT02_FACE_ITEM [i-1] == 1) {
@@ -177,7 +177,7 @@ public class CtrFaceScroll : MonoBehaviour {
 						SelectPop.SetActive(true);
 						SelectPop.SendMessage("SetHost","CtrFaceScroll");
 						SelectPop.SendMessage("SetText","선택한 아이템을 구매하겠습니까?");
-						this.i = i;
+						this.item_no = i;
 					}
 			}
 		}else{
@@ -218,14 +218,14 @@ public class CtrFaceScroll : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Confirm handler; charges the price for this.i and records ownership only when money covers
+	/// Confirm handler; charges the price for item_no and records ownership only when money covers
 	/// it.
 	/// </summary>
 	public void yes()
 	{
-		if (GameVar.Money >= top01_price [i - 1]) {
-				GameVar.Money = GameVar.Money - top01_price [i - 1];
-				Wear_Item01 (i);
+		if (GameVar.Money >= top01_price [item_no - 1]) {
+				GameVar.Money = GameVar.Money - top01_price [item_no - 1];
+				Wear_Item01 (item_no);
 				SaveData ();
 		} else {
 				Alert ("돈이 없는데?? 너에겐 사치야..");
@@ -274,15 +274,15 @@ public class CtrFaceScroll : MonoBehaviour {
 	void SaveData()
 	{
 		if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")){
-			GameVar.GIRL_FRONT_FACE_ITEM [i - 1] = 1;
+			GameVar.GIRL_FRONT_FACE_ITEM [item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
-			GameVar.GIRL_RIGHT01_FACE_ITEM [i - 1] = 1;
+			GameVar.GIRL_RIGHT01_FACE_ITEM [item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
-			GameVar.GIRL_RIGHT02_FACE_ITEM [i - 1] = 1;
+			GameVar.GIRL_RIGHT02_FACE_ITEM [item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
-			GameVar.GIRL_LEFT01_FACE_ITEM [i - 1] = 1;
+			GameVar.GIRL_LEFT01_FACE_ITEM [item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
-			GameVar.GIRL_LEFT02_FACE_ITEM [i - 1] = 1;
+			GameVar.GIRL_LEFT02_FACE_ITEM [item_no - 1] = 1;
 		}
 	}
 	

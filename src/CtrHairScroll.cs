@@ -15,7 +15,7 @@ public class CtrHairScroll : MonoBehaviour {
   /// One price per item, indexed by item number minus 1. sort selects the array, so sort 1 means
   /// top01_price. Each array must keep 10 entries to match the 10 item objects in its row.
   /// </summary>
-  string current_hair_arm_name =string.Empty;int sort = 1;int i = 1;long[]top01_price=new long[]{1000000000000,1000000000000,1000000000000,
+  string current_hair_arm_name =string.Empty;int sort = 1;int item_no = 1;long[]top01_price=new long[]{1000000000000,1000000000000,1000000000000,
   1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000};
   long[]top02_price=new long[]{1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000};
   long[]top03_price=new long[]{1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000,1000000000000};
@@ -270,7 +270,7 @@ public class CtrHairScroll : MonoBehaviour {
     /// Buy handler for category 1, where i is the 1-based item index from 1 to 10, and category 1
     /// is row 0 of the ownership arrays. An inactive selected character only gets an alert, and so
     /// does any click during a preview. An owned item is worn at once with no charge. Otherwise the
-    /// confirm popup opens, and sort and i are stored for yes() to read when the player confirms.
+    /// confirm popup opens, and sort and item_no are stored for yes() to read when the player confirms.
     /// </summary>
     public void top01_btn (int i){if(!GameVar.t_SelectedGirl.gameObject.activeSelf){
       Alert("무단결근 중입니다.");} else {if(!GameVar.ING_PRE){SoundManager.GetInstance.PlaySound("button",false);
@@ -279,36 +279,36 @@ public class CtrHairScroll : MonoBehaviour {
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")){
         if(GameVar.GIRL_FRONT_HAIR_ITEM[0 , i-1] == 1){Wear_Item01(i);} else {
           SelectPop.SetActive(true);
-          // The popup gets this host name before it can be answered; sort and i below must be set
+          // The popup gets this host name before it can be answered; sort and item_no below must be set
           // before the player confirms.
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          // this.i is the field that yes() and SaveData read; the parameter i shadows it.
-          sort = 1 ; this.i = i ; }}
+          // item_no is the field that yes() and SaveData read.
+          sort = 1 ; this.item_no = i ; }}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[0 , i-1] == 1){Wear_Item01(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 1 ; this.i = i ; }}
+          sort = 1 ; this.item_no = i ; }}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[0 , i-1] == 1){Wear_Item01(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 1 ; this.i = i ;}}
+          sort = 1 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[0 , i-1] == 1){Wear_Item01(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 1 ; this.i = i ;}}
+          sort = 1 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[0 , i-1] == 1){Wear_Item01(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 1 ; this.i = i ;}}}else{
+          sort = 1 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Shows style i of category 1 for three seconds without buying it. ING_PRE is set before
@@ -352,31 +352,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 2 ; this.i = i ;}}
+          sort = 2 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[1 , i-1] == 1){Wear_Item02(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 2 ; this.i = i ;}}
+          sort = 2 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[1 , i-1] == 1){Wear_Item02(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 2 ; this.i = i ;}}
+          sort = 2 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[1 , i-1] == 1){Wear_Item02(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 2 ; this.i = i ;}}
+          sort = 2 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[1 , i-1] == 1){Wear_Item02(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 2 ; this.i = i ;}}}else{
+          sort = 2 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_2_i and Hair_Back/14 HairBack_2_i.
@@ -408,31 +408,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 3 ; this.i = i ;}}
+          sort = 3 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[2 , i-1] == 1){Wear_Item03(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 3 ; this.i = i ;}}
+          sort = 3 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[2 , i-1] == 1){Wear_Item03(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 3 ; this.i = i ;}}
+          sort = 3 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[2 , i-1] == 1){Wear_Item03(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 3 ; this.i = i ;}}
+          sort = 3 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[2 , i-1] == 1){Wear_Item03(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 3 ; this.i = i ;}}}else{
+          sort = 3 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_3_i and Hair_Back/14 HairBack_3_i.
@@ -464,31 +464,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 4 ; this.i = i ;}}
+          sort = 4 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[3 , i-1] == 1){Wear_Item04(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 4 ; this.i = i ;}}
+          sort = 4 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[3 , i-1] == 1){Wear_Item04(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 4 ; this.i = i ;}}
+          sort = 4 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[3 , i-1] == 1){Wear_Item04(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 4 ; this.i = i ;}}
+          sort = 4 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[3 , i-1] == 1){Wear_Item04(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 4 ; this.i = i ;}}}else{
+          sort = 4 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn for category 4. The preview uses Hair_Back when it
@@ -521,31 +521,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 5 ; this.i = i ;}}
+          sort = 5 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[4 , i-1] == 1){Wear_Item05(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 5 ; this.i = i ;}}
+          sort = 5 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[4 , i-1] == 1){Wear_Item05(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 5 ; this.i = i ;}}
+          sort = 5 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[4 , i-1] == 1){Wear_Item05(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 5 ; this.i = i ;}}
+          sort = 5 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[4 , i-1] == 1){Wear_Item05(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 5 ; this.i = i ;}}}else{
+          sort = 5 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_5_i and Hair_Back/14 HairBack_5_i.
@@ -577,31 +577,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 6 ; this.i = i ;}}
+          sort = 6 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[5 , i-1] == 1){Wear_Item06(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 6 ; this.i = i ;}}
+          sort = 6 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[5 , i-1] == 1){Wear_Item06(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 6 ; this.i = i ;}}
+          sort = 6 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[5 , i-1] == 1){Wear_Item06(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 6 ; this.i = i ;}}
+          sort = 6 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[5 , i-1] == 1){Wear_Item06(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 6 ; this.i = i ;}}}else{
+          sort = 6 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_6_i and Hair_Back/14 HairBack_6_i.
@@ -633,31 +633,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 7 ; this.i = i ;}}
+          sort = 7 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[6 , i-1] == 1){Wear_Item07(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 7 ; this.i = i ;}}
+          sort = 7 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[6 , i-1] == 1){Wear_Item07(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 7 ; this.i = i ;}}
+          sort = 7 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[6 , i-1] == 1){Wear_Item07(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 7 ; this.i = i ;}}
+          sort = 7 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[6 , i-1] == 1){Wear_Item07(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 7 ; this.i = i ;}}}else{
+          sort = 7 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn for category 7. The preview uses Hair_Back when it
@@ -690,31 +690,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 8 ; this.i = i ;}}
+          sort = 8 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[7 , i-1] == 1){Wear_Item08(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 8 ; this.i = i ;}}
+          sort = 8 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[7 , i-1] == 1){Wear_Item08(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 8 ; this.i = i ;}}
+          sort = 8 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[7 , i-1] == 1){Wear_Item08(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 8 ; this.i = i ;}}
+          sort = 8 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[7 , i-1] == 1){Wear_Item08(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 8 ; this.i = i ;}}}else{
+          sort = 8 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_8_i and Hair_Back/14 HairBack_8_i.
@@ -746,31 +746,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 9 ; this.i = i ;}}
+          sort = 9 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[8 , i-1] == 1){Wear_Item09(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 9 ; this.i = i ;}}
+          sort = 9 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[8 , i-1] == 1){Wear_Item09(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 9 ; this.i = i ;}}
+          sort = 9 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[8 , i-1] == 1){Wear_Item09(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 9 ; this.i = i ;}}
+          sort = 9 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[8 , i-1] == 1){Wear_Item09(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 9 ; this.i = i ;}}}else{
+          sort = 9 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn for category 9. The preview uses Hair_Back when it
@@ -802,31 +802,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 10 ; this.i = i ;}}
+          sort = 10 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[9 , i-1] == 1){Wear_Item10(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 10 ; this.i = i ;}}
+          sort = 10 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[9 , i-1] == 1){Wear_Item10(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 10 ; this.i = i ;}}
+          sort = 10 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[9 , i-1] == 1){Wear_Item10(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 10 ; this.i = i ;}}
+          sort = 10 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[9 , i-1] == 1){Wear_Item10(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 10 ; this.i = i ;}}}else{
+          sort = 10 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_10_i and Hair_Back/14 HairBack_10_i.
@@ -858,31 +858,31 @@ public class CtrHairScroll : MonoBehaviour {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 11 ; this.i = i ;}}
+          sort = 11 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
         if(GameVar.GIRL_RIGHT01_HAIR_ITEM[10 , i-1] == 1){Wear_Item11(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 11 ; this.i = i ;}}
+          sort = 11 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
         if(GameVar.GIRL_RIGHT02_HAIR_ITEM[10 , i-1] == 1){Wear_Item11(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 11 ; this.i = i ;}}
+          sort = 11 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
         if(GameVar.GIRL_LEFT01_HAIR_ITEM[10 , i-1] == 1){Wear_Item11(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 11 ; this.i = i ;}}
+          sort = 11 ; this.item_no = i ;}}
       if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
         if(GameVar.GIRL_LEFT02_HAIR_ITEM[10 , i-1] == 1){Wear_Item11(i);} else {
           SelectPop.SetActive(true);
           SelectPop.SendMessage("SetHost" , "CtrHairScroll");
           SelectPop.SendMessage("SetText" , "선택한 아이템을 구매하겠습니까?");
-          sort = 11 ; this.i = i ;}}}else{
+          sort = 11 ; this.item_no = i ;}}}else{
       Alert("입어보는 중입니다.");}}}
     /// <summary>
     /// Same preview flow as pre_top01_btn, with Hair/1 hair_11_i and Hair_Back/14 HairBack_11_i.
@@ -904,40 +904,40 @@ public class CtrHairScroll : MonoBehaviour {
       StartCoroutine (TimeToPreWear ());
       }else{Alert("입어보는 중입니다.");}}}
     /// <summary>
-    /// Confirms the purchase stored by the last buy click. sort selects the price array and i-1
-    /// selects the item, so i must be 1 to 10 and sort 1 to 11. Money is taken only when it covers
+    /// Confirms the purchase stored by the last buy click. sort selects the price array and item_no-1
+    /// selects the item, so item_no must be 1 to 10 and sort 1 to 11. Money is taken only when it covers
     /// the price; the steps then run as deduct, wear, SaveData. A shortfall only raises the alert
-    /// and changes nothing. Example: sort 4 with i 2 costs top04_price[1], which is 20000000 and is
+    /// and changes nothing. Example: sort 4 with item_no 2 costs top04_price[1], which is 20000000 and is
     /// shown as 2000만.
     /// </summary>
     public void yes(){
       if(sort == 1){
         // For each sort, the check, deduction and wear use the same array and index, so a price
         // change needs only its array entry.
-        if(GameVar.Money >= top01_price[i-1]){GameVar.Money -= top01_price[i-1];Wear_Item01(i);SaveData();} else {
+        if(GameVar.Money >= top01_price[item_no-1]){GameVar.Money -= top01_price[item_no-1];Wear_Item01(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 2){
-        if(GameVar.Money >= top02_price[i-1]){GameVar.Money -= top02_price[i-1];Wear_Item02(i);SaveData();} else {
+        if(GameVar.Money >= top02_price[item_no-1]){GameVar.Money -= top02_price[item_no-1];Wear_Item02(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 3){
-        if(GameVar.Money >= top03_price[i-1]){GameVar.Money -= top03_price[i-1];Wear_Item03(i);SaveData();} else {
+        if(GameVar.Money >= top03_price[item_no-1]){GameVar.Money -= top03_price[item_no-1];Wear_Item03(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 4){
-        if(GameVar.Money >= top04_price[i-1]){GameVar.Money -= top04_price[i-1];Wear_Item04(i);SaveData();} else {
+        if(GameVar.Money >= top04_price[item_no-1]){GameVar.Money -= top04_price[item_no-1];Wear_Item04(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 5){
-        if(GameVar.Money >= top05_price[i-1]){GameVar.Money -= top05_price[i-1];Wear_Item05(i);SaveData();} else {
+        if(GameVar.Money >= top05_price[item_no-1]){GameVar.Money -= top05_price[item_no-1];Wear_Item05(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 6){
-        if(GameVar.Money >= top06_price[i-1]){GameVar.Money -= top06_price[i-1];Wear_Item06(i);SaveData();} else {
+        if(GameVar.Money >= top06_price[item_no-1]){GameVar.Money -= top06_price[item_no-1];Wear_Item06(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 7){
-        if(GameVar.Money >= top07_price[i-1]){GameVar.Money -= top07_price[i-1];Wear_Item07(i);SaveData();} else {
+        if(GameVar.Money >= top07_price[item_no-1]){GameVar.Money -= top07_price[item_no-1];Wear_Item07(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 8){
-        if(GameVar.Money >= top08_price[i-1]){GameVar.Money -= top08_price[i-1];Wear_Item08(i);SaveData();} else {
+        if(GameVar.Money >= top08_price[item_no-1]){GameVar.Money -= top08_price[item_no-1];Wear_Item08(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 9){
-        if(GameVar.Money >= top09_price[i-1]){GameVar.Money -= top09_price[i-1];Wear_Item09(i);SaveData();} else {
+        if(GameVar.Money >= top09_price[item_no-1]){GameVar.Money -= top09_price[item_no-1];Wear_Item09(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 10){
-        if(GameVar.Money >= top10_price[i-1]){GameVar.Money -= top10_price[i-1];Wear_Item10(i);SaveData();} else {
+        if(GameVar.Money >= top10_price[item_no-1]){GameVar.Money -= top10_price[item_no-1];Wear_Item10(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}} else if(sort == 11){
-        if(GameVar.Money >= top11_price[i-1]){GameVar.Money -= top11_price[i-1];Wear_Item11(i);SaveData();} else {
+        if(GameVar.Money >= top11_price[item_no-1]){GameVar.Money -= top11_price[item_no-1];Wear_Item11(item_no);SaveData();} else {
           Alert("돈이 없는데?? 너에겐 사치야..");}}}
     /// <summary>
-    /// Declining changes nothing; sort and i stay until the next buy click overwrites them.
+    /// Declining changes nothing; sort and item_no stay until the next buy click overwrites them.
     /// </summary>
     public void no(){
     }
@@ -1119,16 +1119,16 @@ public class CtrHairScroll : MonoBehaviour {
       MomentMessagePopObj.SetActive(true);
       MomentMessagePopObj.SendMessage("SetText" , s);}}
     /// <summary>
-    /// Marks entry [sort-1, i-1] as owned (1) for the selected character only, using the fields set
-    /// by the last buy click, so ownership is tracked per character. Example: sort 3 with i 7 sets
+    /// Marks entry [sort-1, item_no-1] as owned (1) for the selected character only, using the fields set
+    /// by the last buy click, so ownership is tracked per character. Example: sort 3 with item_no 7 sets
     /// index [2, 6]. A character whose name matches none of the five records nothing.
     /// </summary>
     void SaveData (){
-      if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")){GameVar.GIRL_FRONT_HAIR_ITEM[sort-1 , i-1] = 1;}
-      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){GameVar.GIRL_RIGHT01_HAIR_ITEM[sort-1 ,i-1] =1 ;}
-      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){GameVar.GIRL_RIGHT02_HAIR_ITEM[sort-1 , i-1] = 1;}
-      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){GameVar.GIRL_LEFT01_HAIR_ITEM[sort-1 , i-1] =1 ;}
-      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){GameVar.GIRL_LEFT02_HAIR_ITEM[sort-1 , i-1] =1 ;}}
+      if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")){GameVar.GIRL_FRONT_HAIR_ITEM[sort-1 , item_no-1] = 1;}
+      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){GameVar.GIRL_RIGHT01_HAIR_ITEM[sort-1 ,item_no-1] =1 ;}
+      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){GameVar.GIRL_RIGHT02_HAIR_ITEM[sort-1 , item_no-1] = 1;}
+      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){GameVar.GIRL_LEFT01_HAIR_ITEM[sort-1 , item_no-1] =1 ;}
+      else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){GameVar.GIRL_LEFT02_HAIR_ITEM[sort-1 , item_no-1] =1 ;}}
     /// <summary>
     /// Stores the texture names now on materials 0 and 1 as the selected character's last worn
     /// hair. A texture loaded with Resources.Load carries its file name, so these names load back

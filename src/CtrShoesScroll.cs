@@ -19,10 +19,10 @@ public class CtrShoesScroll : MonoBehaviour {
 	/// Item number 1..10 of the pending purchase, paired with sort (range 1..11). Both are 1-based,
 	/// and SaveData and yes() subtract 1 to index the arrays.
 	/// </summary>
-	private int i = 1;
+	private int item_no = 1;
 
 	/// <summary>
-	/// yes() reads sort and i, not a message argument, so those two fields must be set whenever
+	/// yes() reads sort and item_no, not a message argument, so those two fields must be set whenever
 	/// this popup is opened.
 	/// </summary>
 	public GameObject SelectPop;
@@ -390,8 +390,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					// Stored for yes() and SaveData. Cancelling leaves them as they are, and the
 					// next prompt overwrites them.
 					sort = 1;
-					// this.i is needed because the parameter i hides the field.
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -403,7 +402,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -415,7 +414,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -427,7 +426,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -439,7 +438,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -504,7 +503,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -516,7 +515,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -528,7 +527,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -540,7 +539,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -552,7 +551,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -610,7 +609,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -622,7 +621,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -634,7 +633,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -646,7 +645,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -658,7 +657,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -716,7 +715,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -728,7 +727,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -740,7 +739,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -752,7 +751,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -764,7 +763,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -822,7 +821,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -834,7 +833,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -846,7 +845,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -858,7 +857,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -870,7 +869,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -928,7 +927,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -940,7 +939,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -952,7 +951,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -964,7 +963,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -976,7 +975,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1034,7 +1033,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -1046,7 +1045,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -1058,7 +1057,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -1070,7 +1069,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -1082,7 +1081,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1140,7 +1139,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -1152,7 +1151,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -1164,7 +1163,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -1176,7 +1175,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -1188,7 +1187,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1246,7 +1245,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -1258,7 +1257,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -1270,7 +1269,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -1282,7 +1281,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -1294,7 +1293,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1352,7 +1351,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -1364,7 +1363,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -1376,7 +1375,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -1388,7 +1387,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -1400,7 +1399,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1458,7 +1457,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 11;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
@@ -1470,7 +1469,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 11;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
@@ -1482,7 +1481,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 11;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
@@ -1494,7 +1493,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 11;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
@@ -1506,7 +1505,7 @@ public class CtrShoesScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrShoesScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 11;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}
@@ -1549,11 +1548,11 @@ public class CtrShoesScroll : MonoBehaviour {
 		// Only the block matching the stored sort runs, and a sort outside 1..11 does nothing. A
 		// price equal to Money is accepted and leaves Money at 0.
 		if(sort == 1){
-			if(GameVar.Money >= top01_price[i-1]){
-				GameVar.Money -= top01_price[i-1];
+			if(GameVar.Money >= top01_price[item_no-1]){
+				GameVar.Money -= top01_price[item_no-1];
 				// Wear comes before SaveData. Wear marks the row "내것" and stores the last worn
 				// name, while SaveData records ownership so the mark survives OnEnable's reset.
-				Wear_Item01(i);
+				Wear_Item01(item_no);
 				SaveData();
 			}
 			else{
@@ -1562,9 +1561,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 2){
-			if(GameVar.Money >= top02_price[i-1]){
-				GameVar.Money -= top02_price[i-1];
-				Wear_Item02(i);
+			if(GameVar.Money >= top02_price[item_no-1]){
+				GameVar.Money -= top02_price[item_no-1];
+				Wear_Item02(item_no);
 				SaveData();
 			}
 			else{
@@ -1572,9 +1571,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 3){
-			if(GameVar.Money >= top03_price[i-1]){
-				GameVar.Money -= top03_price[i-1];
-				Wear_Item03(i);
+			if(GameVar.Money >= top03_price[item_no-1]){
+				GameVar.Money -= top03_price[item_no-1];
+				Wear_Item03(item_no);
 				SaveData();
 			}
 			else{
@@ -1582,9 +1581,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 4){
-			if(GameVar.Money >= top04_price[i-1]){
-				GameVar.Money -= top04_price[i-1];
-				Wear_Item04(i);
+			if(GameVar.Money >= top04_price[item_no-1]){
+				GameVar.Money -= top04_price[item_no-1];
+				Wear_Item04(item_no);
 				SaveData();
 			}
 			else{
@@ -1592,9 +1591,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 5){
-			if(GameVar.Money >= top05_price[i-1]){
-				GameVar.Money -= top05_price[i-1];
-				Wear_Item05(i);
+			if(GameVar.Money >= top05_price[item_no-1]){
+				GameVar.Money -= top05_price[item_no-1];
+				Wear_Item05(item_no);
 				SaveData();
 			}
 			else{
@@ -1602,9 +1601,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 6){
-			if(GameVar.Money >= top06_price[i-1]){
-				GameVar.Money -= top06_price[i-1];
-				Wear_Item06(i);
+			if(GameVar.Money >= top06_price[item_no-1]){
+				GameVar.Money -= top06_price[item_no-1];
+				Wear_Item06(item_no);
 				SaveData();
 			}
 			else{
@@ -1612,9 +1611,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 7){
-			if(GameVar.Money >= top07_price[i-1]){
-				GameVar.Money -= top07_price[i-1];
-				Wear_Item07(i);
+			if(GameVar.Money >= top07_price[item_no-1]){
+				GameVar.Money -= top07_price[item_no-1];
+				Wear_Item07(item_no);
 				SaveData();
 			}
 			else{
@@ -1622,9 +1621,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 8){
-			if(GameVar.Money >= top08_price[i-1]){
-				GameVar.Money -= top08_price[i-1];
-				Wear_Item08(i);
+			if(GameVar.Money >= top08_price[item_no-1]){
+				GameVar.Money -= top08_price[item_no-1];
+				Wear_Item08(item_no);
 				SaveData();
 			}
 			else{
@@ -1632,9 +1631,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 9){
-			if(GameVar.Money >= top09_price[i-1]){
-				GameVar.Money -= top09_price[i-1];
-				Wear_Item09(i);
+			if(GameVar.Money >= top09_price[item_no-1]){
+				GameVar.Money -= top09_price[item_no-1];
+				Wear_Item09(item_no);
 				SaveData();
 			}
 			else{
@@ -1642,9 +1641,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 10){
-			if(GameVar.Money >= top10_price[i-1]){
-				GameVar.Money -= top10_price[i-1];
-				Wear_Item10(i);
+			if(GameVar.Money >= top10_price[item_no-1]){
+				GameVar.Money -= top10_price[item_no-1];
+				Wear_Item10(item_no);
 				SaveData();
 			}
 			else{
@@ -1652,9 +1651,9 @@ public class CtrShoesScroll : MonoBehaviour {
 			}
 		}
 		else if(sort == 11){
-			if(GameVar.Money >= top11_price[i-1]){
-				GameVar.Money -= top11_price[i-1];
-				Wear_Item11(i);
+			if(GameVar.Money >= top11_price[item_no-1]){
+				GameVar.Money -= top11_price[item_no-1];
+				Wear_Item11(item_no);
 				SaveData();
 			}
 			else{
@@ -1872,22 +1871,22 @@ public class CtrShoesScroll : MonoBehaviour {
 
 	// 구매한 아이템을 보유 목록에 기록
 	private void SaveData(){
-		// Marks [sort-1, i-1] as owned for the current pose only. Buying in one pose marks nothing
+		// Marks [sort-1, item_no-1] as owned for the current pose only. Buying in one pose marks nothing
 		// in the others.
 		if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")){
-			GameVar.GIRL_FRONT_SHOES_ITEM[sort -1, i-1] = 1;
+			GameVar.GIRL_FRONT_SHOES_ITEM[sort -1, item_no-1] = 1;
 		}
 		else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")){
-			GameVar.GIRL_RIGHT01_SHOES_ITEM[sort -1, i-1] = 1;
+			GameVar.GIRL_RIGHT01_SHOES_ITEM[sort -1, item_no-1] = 1;
 		}
 		else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")){
-			GameVar.GIRL_RIGHT02_SHOES_ITEM[sort -1, i-1] = 1;
+			GameVar.GIRL_RIGHT02_SHOES_ITEM[sort -1, item_no-1] = 1;
 		}
 		else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")){
-			GameVar.GIRL_LEFT01_SHOES_ITEM[sort -1, i-1] = 1;
+			GameVar.GIRL_LEFT01_SHOES_ITEM[sort -1, item_no-1] = 1;
 		}
 		else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")){
-			GameVar.GIRL_LEFT02_SHOES_ITEM[sort -1, i-1] = 1;
+			GameVar.GIRL_LEFT02_SHOES_ITEM[sort -1, item_no-1] = 1;
 		}
 	}
 	// 마지막으로 옷을 입은 아이템 저장 action

@@ -15,11 +15,11 @@ public class CtrSocksScroll : MonoBehaviour {
 	public GameObject MomentMessagePopObj;
 	
 	/// <summary>
-	/// sort is the 1-based row of the pending purchase, and i is its 1-based item number. Both are
+	/// sort is the 1-based row of the pending purchase, and item_no is its 1-based item number. Both are
 	/// written by topNN_btn and read by yes() and SaveData().
 	/// </summary>
 	private int sort = 1;
-	private int i = 1;
+	private int item_no = 1;
 
 	/// <summary>
 	/// Prices per row, one entry per item, indexed by item number minus 1. They are long because
@@ -526,12 +526,11 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetHost", "CtrSocksScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
-					// sort and this.i hold the pending purchase until the popup answers. Both are
+					// sort and item_no hold the pending purchase until the popup answers. Both are
 					// read by yes() and SaveData(), so they must be set before the player can
 					// confirm.
 					sort = 1;
-					// this.i is the field, and the bare i is the parameter that shadows it.
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[0, i - 1] == 1) {
@@ -542,7 +541,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[0, i - 1] == 1) {
@@ -553,7 +552,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[0, i - 1] == 1) {
@@ -564,7 +563,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[0, i - 1] == 1) {
@@ -575,7 +574,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -641,7 +640,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[1, i - 1] == 1) {
@@ -652,7 +651,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[1, i - 1] == 1) {
@@ -663,7 +662,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[1, i - 1] == 1) {
@@ -674,7 +673,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[1, i - 1] == 1) {
@@ -685,7 +684,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -744,7 +743,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[2, i - 1] == 1) {
@@ -755,7 +754,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[2, i - 1] == 1) {
@@ -766,7 +765,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[2, i - 1] == 1) {
@@ -777,7 +776,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[2, i - 1] == 1) {
@@ -788,7 +787,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -847,7 +846,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[3, i - 1] == 1) {
@@ -858,7 +857,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[3, i - 1] == 1) {
@@ -869,7 +868,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[3, i - 1] == 1) {
@@ -880,7 +879,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[3, i - 1] == 1) {
@@ -891,7 +890,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -950,7 +949,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[4, i - 1] == 1) {
@@ -961,7 +960,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[4, i - 1] == 1) {
@@ -972,7 +971,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[4, i - 1] == 1) {
@@ -983,7 +982,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[4, i - 1] == 1) {
@@ -994,7 +993,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1053,7 +1052,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[5, i - 1] == 1) {
@@ -1064,7 +1063,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[5, i - 1] == 1) {
@@ -1075,7 +1074,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[5, i - 1] == 1) {
@@ -1086,7 +1085,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[5, i - 1] == 1) {
@@ -1097,7 +1096,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1156,7 +1155,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[6, i - 1] == 1) {
@@ -1167,7 +1166,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[6, i - 1] == 1) {
@@ -1178,7 +1177,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[6, i - 1] == 1) {
@@ -1189,7 +1188,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[6, i - 1] == 1) {
@@ -1200,7 +1199,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1259,7 +1258,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[7, i - 1] == 1) {
@@ -1270,7 +1269,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[7, i - 1] == 1) {
@@ -1281,7 +1280,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[7, i - 1] == 1) {
@@ -1292,7 +1291,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[7, i - 1] == 1) {
@@ -1303,7 +1302,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1362,7 +1361,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[8, i - 1] == 1) {
@@ -1373,7 +1372,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[8, i - 1] == 1) {
@@ -1384,7 +1383,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[8, i - 1] == 1) {
@@ -1395,7 +1394,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[8, i - 1] == 1) {
@@ -1406,7 +1405,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1465,7 +1464,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
 				if(GameVar.GIRL_RIGHT01_SOCKS_ITEM[9, i - 1] == 1) {
@@ -1476,7 +1475,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
 				if(GameVar.GIRL_RIGHT02_SOCKS_ITEM[9, i - 1] == 1) {
@@ -1487,7 +1486,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
 				if(GameVar.GIRL_LEFT01_SOCKS_ITEM[9, i - 1] == 1) {
@@ -1498,7 +1497,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
 				if(GameVar.GIRL_LEFT02_SOCKS_ITEM[9, i - 1] == 1) {
@@ -1509,7 +1508,7 @@ public class CtrSocksScroll : MonoBehaviour {
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 				
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 		}else {
@@ -1554,11 +1553,11 @@ public class CtrSocksScroll : MonoBehaviour {
 	/// </summary>
 	public void yes() {
 		if(sort == 1) {
-			if(GameVar.Money >= top01_price[i - 1]) {
+			if(GameVar.Money >= top01_price[item_no - 1]) {
 				// The money is deducted before the item is worn and marked owned. SaveData then
-				// writes ownership using the same sort and i.
-				GameVar.Money -= top01_price[i - 1];
-				Wear_Item01(i);
+				// writes ownership using the same sort and item_no.
+				GameVar.Money -= top01_price[item_no - 1];
+				Wear_Item01(item_no);
 				
 				// Ownership is recorded only after a successful payment. A refused purchase leaves
 				// the table unchanged.
@@ -1567,81 +1566,81 @@ public class CtrSocksScroll : MonoBehaviour {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 2) {
-			if(GameVar.Money >= top02_price[i - 1]) {
-				GameVar.Money -= top02_price[i - 1];
-				Wear_Item02(i);
+			if(GameVar.Money >= top02_price[item_no - 1]) {
+				GameVar.Money -= top02_price[item_no - 1];
+				Wear_Item02(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 3) {
-			if(GameVar.Money >= top03_price[i - 1]) {
-				GameVar.Money -= top03_price[i - 1];
-				Wear_Item03(i);
+			if(GameVar.Money >= top03_price[item_no - 1]) {
+				GameVar.Money -= top03_price[item_no - 1];
+				Wear_Item03(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 4) {
-			if(GameVar.Money >= top04_price[i - 1]) {
-				GameVar.Money -= top04_price[i - 1];
-				Wear_Item04(i);
+			if(GameVar.Money >= top04_price[item_no - 1]) {
+				GameVar.Money -= top04_price[item_no - 1];
+				Wear_Item04(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 5) {
-			if(GameVar.Money >= top05_price[i - 1]) {
-				GameVar.Money -= top05_price[i - 1];
-				Wear_Item05(i);
+			if(GameVar.Money >= top05_price[item_no - 1]) {
+				GameVar.Money -= top05_price[item_no - 1];
+				Wear_Item05(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 6) {
-			if(GameVar.Money >= top06_price[i - 1]) {
-				GameVar.Money -= top06_price[i - 1];
-				Wear_Item06(i);
+			if(GameVar.Money >= top06_price[item_no - 1]) {
+				GameVar.Money -= top06_price[item_no - 1];
+				Wear_Item06(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 7) {
-			if(GameVar.Money >= top07_price[i - 1]) {
-				GameVar.Money -= top07_price[i - 1];
-				Wear_Item07(i);
+			if(GameVar.Money >= top07_price[item_no - 1]) {
+				GameVar.Money -= top07_price[item_no - 1];
+				Wear_Item07(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 8) {
-			if(GameVar.Money >= top08_price[i - 1]) {
-				GameVar.Money -= top08_price[i - 1];
-				Wear_Item08(i);
+			if(GameVar.Money >= top08_price[item_no - 1]) {
+				GameVar.Money -= top08_price[item_no - 1];
+				Wear_Item08(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 9) {
-			if(GameVar.Money >= top09_price[i - 1]) {
-				GameVar.Money -= top09_price[i - 1];
-				Wear_Item09(i);
+			if(GameVar.Money >= top09_price[item_no - 1]) {
+				GameVar.Money -= top09_price[item_no - 1];
+				Wear_Item09(item_no);
 				
 				SaveData();
 			}else {
 				Alert("돈이 없는데?? 너에겐 사치야..");
 			}
 		}else if(sort == 10) {
-			if(GameVar.Money >= top10_price[i - 1]) {
-				GameVar.Money -= top10_price[i - 1];
-				Wear_Item10(i);
+			if(GameVar.Money >= top10_price[item_no - 1]) {
+				GameVar.Money -= top10_price[item_no - 1];
+				Wear_Item10(item_no);
 				
 				SaveData();
 			}else {
@@ -1651,7 +1650,7 @@ public class CtrSocksScroll : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A declined purchase needs no action. The pending sort and i are simply overwritten by the
+	/// A declined purchase needs no action. The pending sort and item_no are simply overwritten by the
 	/// next press.
 	/// </summary>
 	public void no() {}
@@ -1876,19 +1875,19 @@ public class CtrSocksScroll : MonoBehaviour {
 
 	/// <summary>
 	/// Marks the pending item as owned in the selected character's table. sort is 1-based, so sort
-	/// - 1 is the table row. Example: sort 3 and i 5 set [2, 4].
+	/// - 1 is the table row. Example: sort 3 and item_no 5 set [2, 4].
 	/// </summary>
 	void SaveData() {
 		if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front")) {
-			GameVar.GIRL_FRONT_SOCKS_ITEM[(sort - 1), i - 1] = 1;
+			GameVar.GIRL_FRONT_SOCKS_ITEM[(sort - 1), item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01")) {
-			GameVar.GIRL_RIGHT01_SOCKS_ITEM[(sort - 1), i - 1] = 1;
+			GameVar.GIRL_RIGHT01_SOCKS_ITEM[(sort - 1), item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02")) {
-			GameVar.GIRL_RIGHT02_SOCKS_ITEM[(sort - 1), i - 1] = 1;
+			GameVar.GIRL_RIGHT02_SOCKS_ITEM[(sort - 1), item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01")) {
-			GameVar.GIRL_LEFT01_SOCKS_ITEM[(sort - 1), i - 1] = 1;
+			GameVar.GIRL_LEFT01_SOCKS_ITEM[(sort - 1), item_no - 1] = 1;
 		}else if(GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02")) {
-			GameVar.GIRL_LEFT02_SOCKS_ITEM[(sort - 1), i - 1] = 1;
+			GameVar.GIRL_LEFT02_SOCKS_ITEM[(sort - 1), item_no - 1] = 1;
 		}
 	}
 

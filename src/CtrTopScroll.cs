@@ -35,10 +35,9 @@ public class CtrTopScroll : MonoBehaviour
 	/// </summary>
 	int sort = 1;
 	/// <summary>
-	/// Slot of the garment waiting on the purchase popup. The loops and handler parameters shadow
-	/// it, so the handlers write it as this.i.
+	/// Slot of the garment waiting on the purchase popup.
 	/// </summary>
-	int i = 1;
+	int item_no = 1;
 
 	/// <summary>
 	/// Price per slot, in the same order as top01_item. This category has 9 slots, while the others
@@ -661,10 +660,10 @@ public class CtrTopScroll : MonoBehaviour
 					// The popup is told to use this class as its host before its text is set.
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
-					// sort and i are stored only when the popup opens. yes() relies on them still
+					// sort and item_no are stored only when the popup opens. yes() relies on them still
 					// describing this click when the player confirms.
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -680,7 +679,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -696,7 +695,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -712,7 +711,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -728,7 +727,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 1;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 
@@ -826,7 +825,7 @@ public class CtrTopScroll : MonoBehaviour
 					// Category 2 is stored as 2. yes() and SaveData turn it back into the row
 					// index with sort - 1.
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -842,7 +841,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -858,7 +857,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -874,7 +873,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -890,7 +889,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 2;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -977,7 +976,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -993,7 +992,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1009,7 +1008,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1025,7 +1024,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1041,7 +1040,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 3;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1120,7 +1119,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1136,7 +1135,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1152,7 +1151,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1168,7 +1167,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1184,7 +1183,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 4;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1263,7 +1262,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1279,7 +1278,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1295,7 +1294,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1311,7 +1310,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1327,7 +1326,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 5;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1406,7 +1405,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1422,7 +1421,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1438,7 +1437,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1454,7 +1453,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1470,7 +1469,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 6;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1549,7 +1548,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1565,7 +1564,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1581,7 +1580,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1597,7 +1596,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1613,7 +1612,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 7;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1692,7 +1691,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1708,7 +1707,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1724,7 +1723,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1740,7 +1739,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1756,7 +1755,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 8;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1835,7 +1834,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1851,7 +1850,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -1867,7 +1866,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -1883,7 +1882,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -1899,7 +1898,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 9;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -1978,7 +1977,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
@@ -1994,7 +1993,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
@@ -2010,7 +2009,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
@@ -2026,7 +2025,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
@@ -2042,7 +2041,7 @@ public class CtrTopScroll : MonoBehaviour
 					SelectPop.SendMessage("SetHost", "CtrTopScroll");
 					SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
 					sort = 10;
-					this.i = i;
+					this.item_no = i;
 				}
 			}
 			
@@ -2107,13 +2106,13 @@ public class CtrTopScroll : MonoBehaviour
 		{
 			// The price index is i - 1 because i is a 1-based slot. The comparison uses >=, so a
 			// balance exactly equal to the price can buy, leaving 0.
-			if(GameVar.Money >= top01_price[i-1])
+			if(GameVar.Money >= top01_price[item_no-1])
 			{
 				// Money is deducted before wearing and saving. The ownership record in SaveData is
 				// written only on this branch.
-				GameVar.Money -= top01_price[i-1];
-				Wear_Item01(i);
-				// SaveData reads the sort and i fields, not arguments, so it must run before
+				GameVar.Money -= top01_price[item_no-1];
+				Wear_Item01(item_no);
+				// SaveData reads the sort and item_no fields, not arguments, so it must run before
 				// anything changes them.
 				SaveData();
 			}
@@ -2126,10 +2125,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 2)
 		{
-			if(GameVar.Money >= top02_price[i-1])
+			if(GameVar.Money >= top02_price[item_no-1])
 			{
-				GameVar.Money -= top02_price[i-1];
-				Wear_Item02(i);
+				GameVar.Money -= top02_price[item_no-1];
+				Wear_Item02(item_no);
 				SaveData();
 			}
 			else
@@ -2140,10 +2139,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 3)
 		{
-			if(GameVar.Money >= top03_price[i-1])
+			if(GameVar.Money >= top03_price[item_no-1])
 			{
-				GameVar.Money -= top03_price[i-1];
-				Wear_Item03(i);
+				GameVar.Money -= top03_price[item_no-1];
+				Wear_Item03(item_no);
 				SaveData();
 			}
 			else
@@ -2154,10 +2153,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 4)
 		{
-			if(GameVar.Money >= top04_price[i-1])
+			if(GameVar.Money >= top04_price[item_no-1])
 			{
-				GameVar.Money -= top04_price[i-1];
-				Wear_Item04(i);
+				GameVar.Money -= top04_price[item_no-1];
+				Wear_Item04(item_no);
 				SaveData();
 			}
 			else
@@ -2168,10 +2167,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 5)
 		{
-			if(GameVar.Money >= top05_price[i-1])
+			if(GameVar.Money >= top05_price[item_no-1])
 			{
-				GameVar.Money -= top05_price[i-1];
-				Wear_Item05(i);
+				GameVar.Money -= top05_price[item_no-1];
+				Wear_Item05(item_no);
 				SaveData();
 			}
 			else
@@ -2182,10 +2181,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 6)
 		{
-			if(GameVar.Money >= top06_price[i-1])
+			if(GameVar.Money >= top06_price[item_no-1])
 			{
-				GameVar.Money -= top06_price[i-1];
-				Wear_Item06(i);
+				GameVar.Money -= top06_price[item_no-1];
+				Wear_Item06(item_no);
 				SaveData();
 			}
 			else
@@ -2196,10 +2195,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 7)
 		{
-			if(GameVar.Money >= top07_price[i-1])
+			if(GameVar.Money >= top07_price[item_no-1])
 			{
-				GameVar.Money -= top07_price[i-1];
-				Wear_Item07(i);
+				GameVar.Money -= top07_price[item_no-1];
+				Wear_Item07(item_no);
 				SaveData();
 			}
 			else
@@ -2210,10 +2209,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 8)
 		{
-			if(GameVar.Money >= top08_price[i-1])
+			if(GameVar.Money >= top08_price[item_no-1])
 			{
-				GameVar.Money -= top08_price[i-1];
-				Wear_Item08(i);
+				GameVar.Money -= top08_price[item_no-1];
+				Wear_Item08(item_no);
 				SaveData();
 			}
 			else
@@ -2224,10 +2223,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 9)
 		{
-			if(GameVar.Money >= top09_price[i-1])
+			if(GameVar.Money >= top09_price[item_no-1])
 			{
-				GameVar.Money -= top09_price[i-1];
-				Wear_Item09(i);
+				GameVar.Money -= top09_price[item_no-1];
+				Wear_Item09(item_no);
 				SaveData();
 			}
 			else
@@ -2238,10 +2237,10 @@ public class CtrTopScroll : MonoBehaviour
 		
 		else if(sort == 10)
 		{
-			if(GameVar.Money >= top10_price[i-1])
+			if(GameVar.Money >= top10_price[item_no-1])
 			{
-				GameVar.Money -= top10_price[i-1];
-				Wear_Item10(i);
+				GameVar.Money -= top10_price[item_no-1];
+				Wear_Item10(item_no);
 				SaveData();
 			}
 			else
@@ -2538,27 +2537,27 @@ public class CtrTopScroll : MonoBehaviour
 	{
 		if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_front"))
 		{
-			GameVar.GIRL_FRONT_TOP_ITEM[sort - 1,i-1] = 1;
+			GameVar.GIRL_FRONT_TOP_ITEM[sort - 1,item_no-1] = 1;
 		}
 		
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right01"))
 		{
-			GameVar.GIRL_RIGHT01_TOP_ITEM[sort - 1,i-1] = 1;
+			GameVar.GIRL_RIGHT01_TOP_ITEM[sort - 1,item_no-1] = 1;
 		}
 		
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_right02"))
 		{
-			GameVar.GIRL_RIGHT02_TOP_ITEM[sort - 1,i-1] = 1;
+			GameVar.GIRL_RIGHT02_TOP_ITEM[sort - 1,item_no-1] = 1;
 		}
 		
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left01"))
 		{
-			GameVar.GIRL_LEFT01_TOP_ITEM[sort - 1,i-1] = 1;
+			GameVar.GIRL_LEFT01_TOP_ITEM[sort - 1,item_no-1] = 1;
 		}
 		
 		else if (GameVar.t_SelectedGirl.gameObject.name.Equals("Rana_left02"))
 		{
-			GameVar.GIRL_LEFT02_TOP_ITEM[sort - 1,i-1] = 1;
+			GameVar.GIRL_LEFT02_TOP_ITEM[sort - 1,item_no-1] = 1;
 		}
 	}
 
