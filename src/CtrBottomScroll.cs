@@ -131,23 +131,23 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// </summary>
 	string Literal(long m)
 	{
-		string son = string.Empty;
+		string literal = string.Empty;
 		
 		// The unit thresholds are 5, 9, 13 and 17 digits, that is, 10^4, 10^8, 10^12 and 10^16.
 		// Substring removes 4, 8, 12 or 16 trailing digits to match.
 		if (m.ToString("##").Length >= 5)
-			son = m.ToString("##").Substring(0, m.ToString("##").Length - 4) + "만";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 4) + "만";
 		
 		if (m.ToString("##").Length >= 9)
-			son = m.ToString("##").Substring(0, m.ToString("##").Length - 8) + "억";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 8) + "억";
 		
 		if (m.ToString("##").Length >= 13)
-			son = m.ToString("##").Substring(0, m.ToString("##").Length - 12) + "조";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 12) + "조";
 		
 		if (m.ToString("##").Length >= 17)
-			son = m.ToString("##").Substring(0, m.ToString("##").Length - 16) + "경";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 16) + "경";
 
-		return son;
+		return literal;
 	}
 
 	/// <summary>

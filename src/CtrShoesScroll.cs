@@ -110,30 +110,30 @@ public class CtrShoesScroll : MonoBehaviour {
 	private string Literal(long m){
 		// Stays empty for any value under 10000, including 0, because those have fewer than 5
 		// digits.
-		string a = string.Empty;	// 단위
+		string literal = string.Empty;
 		// "##" prints digits with no group separators, so Length is the digit count of a positive
 		// value. Each larger unit below overwrites the smaller one. Example: 500000000 has 9
 		// digits, so it first becomes "50000만", then "5억".
 		if(m.ToString("##").Length >= 5){
 			// Keeps every digit above 10^4. Example: 30000000 has 8 digits, so Length - 4 = 4 and
 			// the text is "3000만".
-			a = m.ToString("##").Substring(0, m.ToString("##").Length - 4) + "만";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 4) + "만";
 		}
 		// Keeps every digit above 10^8. Example: 5000000000 has 10 digits, giving "50억", and
 		// 50000000000 gives "500억".
 		if(m.ToString("##").Length >= 9){
-			a = m.ToString("##").Substring(0, m.ToString("##").Length - 8) + "억";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 8) + "억";
 		}
 		// Keeps every digit above 10^12.
 		if(m.ToString("##").Length >= 13){
-			a = m.ToString("##").Substring(0, m.ToString("##").Length - 12) + "조";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 12) + "조";
 		}
 		// Keeps every digit above 10^16. A long tops out at 19 digits, so this is the largest unit
 		// reached.
 		if(m.ToString("##").Length >= 17){
-			a = m.ToString("##").Substring(0, m.ToString("##").Length - 16) + "경";
+			literal = m.ToString("##").Substring(0, m.ToString("##").Length - 16) + "경";
 		}
-		return a;
+		return literal;
 	}
 
 	// 보유중인 아이템은 미리보기 버튼을 숨기고 "내것"으로 표시
