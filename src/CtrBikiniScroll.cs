@@ -402,8 +402,7 @@ public class CtrBikiniScroll : MonoBehaviour {
                     this.SelectPop.SendMessage("SetHost", "CtrBikiniScroll");
                     this.SelectPop.SendMessage("SetText", "선택한 아이템을 구매하겠습니까?");
                     sort = 1;
-                    // item_no keeps the item number
-                    // for yes().
+                    // item_no keeps the item number for yes().
                     this.item_no = i;
                 }
             }

@@ -33,8 +33,7 @@ public class CtrBottomScroll : MonoBehaviour {
 	/// </summary>
 	int sort = 1;
 	/// <summary>
-	/// Row of the pending purchase. The topNN_btn
-	/// methods write it, and yes() and SaveData read it.
+	/// Row of the pending purchase. The topNN_btn methods write it, and yes() and SaveData read it.
 	/// </summary>
 	int item_no = 1;
 

@@ -233,7 +233,6 @@ public class CtrGrimPop : MonoBehaviour
 	}
 	string GetBomul()
 	{
-		string bomul_name;
 		string [] bomul_names={"브론드스타","실버스타","골드스타",
 			"브론드우승컵","실버우승컵","골드우승컵",
 			"그린비치쥬얼리","레드다이아몬드","아스로루비","트라이앵글캐럿",
@@ -242,7 +241,7 @@ public class CtrGrimPop : MonoBehaviour
 
 		// Unity's integer Random.Range excludes the upper bound, so 0..17 covers all 18 names. The
 		// name is stored in BOMUL_NAME for the later sale check.
-		bomul_name =bomul_names[Random.Range(0, bomul_names.Length)];
+		string bomul_name =bomul_names[Random.Range(0, bomul_names.Length)];
 		GameVar.BOMUL_NAME=bomul_name;
 		return bomul_name;
 	}
